@@ -1,0 +1,1 @@
+namespace DebenuPDFLibraryDLL1011 { public class PDFLibrary { public PDFLibrary(string p){} } }

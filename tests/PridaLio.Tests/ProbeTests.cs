@@ -1,0 +1,2 @@
+using Xunit;
+public class ProbeTests { [Fact] public void Iomap() { Assert.Equal("all", System.Environment.GetEnvironmentVariable("MONO_IOMAP")); } }
