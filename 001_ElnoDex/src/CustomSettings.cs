@@ -596,7 +596,7 @@ namespace ElnoDex
             // CommonApplicationData is shared by all users of the machine, so every account reads
             // and writes the same file.
             string strAppData = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData);
-            return strAppData + Constants.LANREVIA_TECHNOLOGY_DIRECTORY + "\\" + DbFileName;
+            return Path.GetFullPath(strAppData + Constants.LANREVIA_TECHNOLOGY_DIRECTORY + "\\" + DbFileName);
         }
 
         private static string GetDatabaseDirectory()
@@ -682,7 +682,7 @@ namespace ElnoDex
 
         public static void DeleteSetting(string fileName)
         {
-            string SettingFilePath = Path.Combine(GetDatabasePath(), fileName);
+            string SettingFilePath = Path.Combine(GetDatabaseDirectory(), fileName);
 
             if (!File.Exists(SettingFilePath))
                 return;
@@ -699,7 +699,7 @@ namespace ElnoDex
             if (string.IsNullOrWhiteSpace(oldFileName))
                 return;
 
-            string directory = GetDatabasePath();
+            string directory = GetDatabaseDirectory();
             string oldFilePath = Path.Combine(directory, oldFileName);
 
             if (!File.Exists(oldFilePath))
