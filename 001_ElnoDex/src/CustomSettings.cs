@@ -21,6 +21,14 @@ namespace ElnoDex
         public const int DB_FOUND_NOT_CORRUPT_AND_FOUND = 0;
         public const int DB_FOUND_CORRUPT = 1;
         public const int DB_NOT_FOUND = 2;
+
+        /// <summary>
+        /// The set-up results as the callers name them.
+        /// </summary>
+        public class NewOdbcDsn
+        {
+            public enum eReturnType { SUCCESS = DB_FOUND_NOT_CORRUPT_AND_FOUND, ALREADY_EXISTS = DB_FOUND_CORRUPT }
+        }
         /// <summary>
         /// Must be set through SetFileName before any other call. Every path and connection string
         /// is built from it.

@@ -74,6 +74,11 @@ namespace PritaTra
         public bool IsFunctionKeysAllowed { get; set; }
         public string QuickFunctionKeyVal { get; set; }
 
+        /// <summary>
+        /// The hidden preset that remembers the manual scan settings carries the reserved name.
+        /// </summary>
+        public bool IsCustom { get { return Name == dg3ypDAonQcOidMs0w.WP6RZJql8gZrNhVA9v.L3hoFlcqP6(38010); } }
+
         public const int PAGE_SINGLE = 0;
         public const int PAGE_MULTI = 1;
 

@@ -22,6 +22,7 @@ namespace PridaLio.PridaLioUI
         private PritaTra.QuickScanSettings m_PridaLioQuickScanWizardSettings;
         private List<PritaTra.QuickScanSettings> m_Settings = new List<PritaTra.QuickScanSettings>();
         private IContainer components = null;
+        private System.Resources.ResourceManager ResourceManager = new ComponentResourceManager(typeof(LanreviaQuickScanWizardForm));
         private Gui.Wizard.Wizard wizardQuickScanSettings;
         private WizardPage wizardAssemblingtheImages;
         private GroupBox groupBox4;

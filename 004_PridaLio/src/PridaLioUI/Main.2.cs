@@ -1,21 +1,10 @@
-using LanreviaBaseImage;
 using ElnoDex;
-using LanreviaLicenseUtility;
 using DrateVik;
-using PridaLio.LanreviaPDF;
-using PridaLio.LanreviaQuickScanWizard;
-using PridaLio.LanreviaReports;
 using PridaLio.PridaLioCS;
-using PridaLio.PrinoDex;
-using PridaLio.PrinoDex.QuickScan;
 using PridaLio.PridaLioUI;
-using PridaLio.LanreviaTCP;
 using PrinoDex;
 using PritaTra;
-using PridaLioUI;
-using LanreviaToolTip;
 using PrireNia;
-using PrireNiaUpload;
 using Krypton.Ribbon;
 using log4net;
 using Microsoft.Win32;
@@ -31,17 +20,12 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Xml.XPath;
 using System.Runtime.CompilerServices;
-using static PridaLioUI.LanreviaProfileSelectionForm;
 using LogicNP.CryptoLicensing;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.TrackBar;
 using System.Diagnostics;
-using LanreviaTWAIN;
 using System.Security.Cryptography;
 using Krypton.Navigator;
-using PridaLio.LanreviaWIAScanner;
-using LanreviaConfigs.LanreviaServiceCredentialConfig;
 using System.Timers;
-using LanreviaFileTransfer;
 
 namespace PridaLio.PridaLioUI
 {
@@ -336,8 +320,8 @@ namespace PridaLio.PridaLioUI
             }
             else if (GlobalFunctions.IsObmelor && !GlobalFunctions.IsObmelorIntegration)
             {
-                trayIcon.Text = CommonResource.LBL_APP_NAME_OBMELOR;
-                Text = Text.Replace(CommonResource.LBL_APP_NAME, CommonResource.LBL_APP_NAME_OBMELOR);
+                trayIcon.Text = CommonResource.LBL_APP_NAME_ATHENA;
+                Text = Text.Replace(CommonResource.LBL_APP_NAME, CommonResource.LBL_APP_NAME_ATHENA);
             }
             else if(GlobalFunctions.IsObmelorIntegration)
             {

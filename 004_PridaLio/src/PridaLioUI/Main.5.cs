@@ -8,7 +8,6 @@ using Microsoft.Win32;
 using Krypton.Navigator;
 using PrinoDex;
 using DrateVik;
-using LanreviaBatchScan;
 using Krypton.Docking;
 using PritaTra;
 using System.Configuration.Install;

@@ -23,7 +23,7 @@ namespace PridaLio.PridaLioUI {
             {
               CloseAll();
               GlobalFunctions.DeleteSerialKeyFile();
-              PridaLio.PridaLioCS.PridaLioSettingsUtility.SetIntCS(PridaLio.PridaLioUtilitiesOL.PridaLioConstants.SETTING_ACTIVE, 0);
+              PridaLio.PridaLioCS.PridaLioSettingsUtility.SetIntCS(PridaLio.PridaLioConstants.SETTING_ACTIVE, 0);
               System.Windows.Forms.Application.Exit();
             }
           }
@@ -172,7 +172,7 @@ namespace PridaLio.PridaLioUI {
         System.Text.RegularExpressions.Regex objAlphaNumeric = new System.Text.RegularExpressions.Regex(@"[\<\>\""\:\\\/\|\?\*]");
         if (objAlphaNumeric.IsMatch(strName))
         {
-          System.Windows.Forms.MessageBox.Show(PridaLio.PridaLioUI.CommonResource.TXT_INVALID_CHARACTERS);
+          System.Windows.Forms.MessageBox.Show(PridaLio.CommonResource.TXT_INVALID_CHARACTERS);
           return false;
         }
         else
@@ -408,11 +408,11 @@ namespace PridaLio.PridaLioUI {
         {
           if (worker != null && ! worker.CancellationPending)
           {
-            bool blnExit = ((System.DateTime.Now - GlobalFunctions.dtFirstRunTime).Days >= PridaLio.PridaLioUI.PridaLioConstants.GRACE_PERIOD);
+            bool blnExit = ((System.DateTime.Now - GlobalFunctions.dtFirstRunTime).Days >= PridaLio.PridaLioConstants.GRACE_PERIOD);
             System.Threading.Thread.Sleep(10000);
             if (blnExit)
             {
-              System.Windows.Forms.MessageBox.Show(PridaLio.PridaLioUI.CommonResource.TXT_GRACE_PERIOD_EXPIRED);
+              System.Windows.Forms.MessageBox.Show(PridaLio.CommonResource.TXT_GRACE_PERIOD_EXPIRED);
               if (!GlobalFunctions.ValidateLicense(null, false, false, false))
               {
                 System.Environment.Exit(0);
@@ -441,7 +441,7 @@ namespace PridaLio.PridaLioUI {
       while (true)
       {
         System.Threading.Thread.Sleep(10000);
-        if (PridaLio.PridaLioCS.PridaLioSettingsUtility.GetBoolCS(PridaLio.PridaLioUtilitiesOL.PridaLioConstants.SCAN_IN_PROGRESS))
+        if (PridaLio.PridaLioCS.PridaLioSettingsUtility.GetBoolCS(PridaLio.PridaLioConstants.SCAN_IN_PROGRESS))
         {
           try
           {
@@ -564,8 +564,8 @@ namespace PridaLio.PridaLioUI {
     {
       try
       {
-        if (!PridaLio.PridaLioCS.PridaLioSettingsUtility.GetBoolCS(PridaLio.PridaLioUtilitiesOL.PridaLioConstants.SETTING_CACHETODISK_ENABLED)
-          && PridaLio.PridaLioCS.PridaLioSettingsUtility.GetBoolCS(PridaLio.PridaLioUtilitiesOL.PridaLioConstants.SETTING_SHOW_CACHETODISK_RECOMMENDATION))
+        if (!PridaLio.PridaLioCS.PridaLioSettingsUtility.GetBoolCS(PridaLio.PridaLioConstants.SETTING_CACHETODISK_ENABLED)
+          && PridaLio.PridaLioCS.PridaLioSettingsUtility.GetBoolCS(PridaLio.PridaLioConstants.SETTING_SHOW_CACHETODISK_RECOMMENDATION))
         {
           PridaLio.PridaLioUI.CacheToDiskRecommendationForm recommedations = new PridaLio.PridaLioUI.CacheToDiskRecommendationForm();
           recommedations.ShowDialog();
@@ -584,7 +584,7 @@ namespace PridaLio.PridaLioUI {
     /// <returns></returns>
     private bool IsNoScannerAndFloatingLicenseExits()
     {
-      bool blnOpenMeteringLicense = PridaLio.PridaLioCS.PridaLioSettingsUtility.GetBoolCS(PridaLio.PridaLioUtilitiesOL.PridaLioConstants.UI_OPEN_METERING_LICENSE);
+      bool blnOpenMeteringLicense = PridaLio.PridaLioCS.PridaLioSettingsUtility.GetBoolCS(PridaLio.PridaLioConstants.UI_OPEN_METERING_LICENSE);
       try
       {
         if (blnOpenMeteringLicense &&
@@ -628,12 +628,12 @@ namespace PridaLio.PridaLioUI {
         Krypton.Ribbon.KryptonRibbonGroupTriple row = (Krypton.Ribbon.KryptonRibbonGroupTriple)grpQuickScanTypes.Items[i];
         qSButtons.Add((LanreviaSettingButton)row.Items[0]);
       }
-      if (PridaLio.PridaLioCS.PridaLioSettingsUtility.GetBoolCS(PridaLio.PridaLioUtilitiesOL.PridaLioConstants.SETTING_ENABLE_QS_HOTKEYS))
+      if (PridaLio.PridaLioCS.PridaLioSettingsUtility.GetBoolCS(PridaLio.PridaLioConstants.SETTING_ENABLE_QS_HOTKEYS))
       {
         switch (hotfunctionKeyPressed)
         {
           case nameof(System.Windows.Forms.Keys.F1):
-            quickScanSettingsToBeSelected = m_Settings.Find(gs => gs.HotKeyCharacter == PridaLio.PridaLioUtilitiesOL.PridaLioConstants.QS_HOTKEY_SCAN_1);
+            quickScanSettingsToBeSelected = m_Settings.Find(gs => gs.QuickFunctionKeyVal == PridaLio.PridaLioConstants.QS_HOTKEY_SCAN_1);
             foreach (LanreviaSettingButton tr_btn in m_QuickSettingsButtons)
             {
               if (tr_btn.TextLine1 == quickScanSettingsToBeSelected.Name)
@@ -649,7 +649,7 @@ namespace PridaLio.PridaLioUI {
             }
             break;
           case nameof(System.Windows.Forms.Keys.F2):
-            quickScanSettingsToBeSelected = m_Settings.Find(gs => gs.HotKeyCharacter == PridaLio.PridaLioUtilitiesOL.PridaLioConstants.QS_HOTKEY_SCAN_2);
+            quickScanSettingsToBeSelected = m_Settings.Find(gs => gs.QuickFunctionKeyVal == PridaLio.PridaLioConstants.QS_HOTKEY_SCAN_2);
             foreach (LanreviaSettingButton tr_btn in m_QuickSettingsButtons)
             {
               if (tr_btn.TextLine1 == quickScanSettingsToBeSelected.Name)
@@ -665,7 +665,7 @@ namespace PridaLio.PridaLioUI {
             }
             break;
           case nameof(System.Windows.Forms.Keys.F3):
-            quickScanSettingsToBeSelected = m_Settings.Find(gs => gs.HotKeyCharacter == PridaLio.PridaLioUtilitiesOL.PridaLioConstants.QS_HOTKEY_SCAN_3);
+            quickScanSettingsToBeSelected = m_Settings.Find(gs => gs.QuickFunctionKeyVal == PridaLio.PridaLioConstants.QS_HOTKEY_SCAN_3);
             foreach (LanreviaSettingButton tr_btn in m_QuickSettingsButtons)
             {
               if (tr_btn.TextLine1 == quickScanSettingsToBeSelected.Name)
@@ -681,7 +681,7 @@ namespace PridaLio.PridaLioUI {
             }
             break;
           case nameof(System.Windows.Forms.Keys.F4):
-            quickScanSettingsToBeSelected = m_Settings.Find(gs => gs.HotKeyCharacter == PridaLio.PridaLioUtilitiesOL.PridaLioConstants.QS_HOTKEY_SCAN_4);
+            quickScanSettingsToBeSelected = m_Settings.Find(gs => gs.QuickFunctionKeyVal == PridaLio.PridaLioConstants.QS_HOTKEY_SCAN_4);
             foreach (LanreviaSettingButton tr_btn in m_QuickSettingsButtons)
             {
               if (tr_btn.TextLine1 == quickScanSettingsToBeSelected.Name)

@@ -37,7 +37,7 @@ namespace PridaLio.PridaLioUI {
         public const int GRP_SETTINGS = 2;
 
         private PrinoDex.PrinoDex m_Scanner;
-        private List<QuickScanSettings> m_Settings;
+        private List<QuickScanSettings> m_Settings = new List<QuickScanSettings>();
         private bool m_bCheckTwainOnStartup;
         /// <summary>
         /// Window handle kept for native calls such as the hot-key registration below.
@@ -46,8 +46,8 @@ namespace PridaLio.PridaLioUI {
         private QuickScanSettings m_ManualSettings;
         private LanreviaSettingButton m_SelectedQuickScanButton;
         private LanreviaSettingButton m_SelectedQuickSettingButton;
-        private List<LanreviaSettingButton> m_QuickScanButtons;
-        private List<LanreviaSettingButton> m_QuickSettingsButtons;
+        private List<LanreviaSettingButton> m_QuickScanButtons = new List<LanreviaSettingButton>();
+        private List<LanreviaSettingButton> m_QuickSettingsButtons = new List<LanreviaSettingButton>();
         /// <summary>
         /// True while a scan is running.
         /// </summary>
@@ -65,7 +65,7 @@ namespace PridaLio.PridaLioUI {
         private SplashScreenForm sf;
         private int m_nIconCounter;
         private int m_nOldIconCounter;
-        private PrireNia.PrireNiaCtrl m_Browser;
+        private PrireNia.PrireNiaCtrl m_Browser = new PrireNia.PrireNiaCtrl();
         private string documentDirectory;
         private string currentDirectory;
         /// <summary>
@@ -82,9 +82,13 @@ namespace PridaLio.PridaLioUI {
         /// </summary>
         public static Main objMain;
 
-        private System.ComponentModel.BackgroundWorker backgroundCheckGracePeriodWorker;
-        private System.ComponentModel.BackgroundWorker backgroundInactiveScanAuthWorker;
-        private System.ComponentModel.BackgroundWorker backgroundCheckScannerControlsQsWorker;
+        private System.ComponentModel.BackgroundWorker backgroundCheckGracePeriodWorker = new System.ComponentModel.BackgroundWorker();
+        private System.ComponentModel.BackgroundWorker backgroundInactiveScanAuthWorker = new System.ComponentModel.BackgroundWorker();
+        private System.ComponentModel.BackgroundWorker backgroundCheckScannerControlsQsWorker = new System.ComponentModel.BackgroundWorker();
+        /// <summary>
+        /// The window's string table.
+        /// </summary>
+        private System.Resources.ResourceManager ResourceManager = new ComponentResourceManager(typeof(Main)) { IgnoreCase = true };
         #endregion
 
         #region Designer Fields

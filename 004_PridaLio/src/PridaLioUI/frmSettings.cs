@@ -45,6 +45,7 @@ namespace PridaLio.PridaLioUI
             set { txtFTPSitePassword.Text = value; }
         }
         public bool isAllowFunctionKeys;
+        private System.Resources.ResourceManager ResourceManager = new ComponentResourceManager(typeof(frmSettings));
         public frmSettings(Main frm)
         {
             initializeForm(frm);

@@ -12,7 +12,7 @@ namespace OffLine.Installer
     /// RunInstaller(true) lets the setup's custom-action step find and run this installer.
     /// </summary>
     [System.ComponentModel.RunInstaller(true)]
-    public class InstallerClass : Installer
+    public class InstallerClass : System.Configuration.Install.Installer
     {
         /// <summary>
         /// Constructor
