@@ -1243,6 +1243,7 @@ namespace PridaLio.PridaLioUI
             // tblExplorer
             // 
             resources.ApplyResources(this.tblExplorer, "tblExplorer");
+            this.tblExplorer.Controls.Add(this.pnlExplore, 0, 0);
             this.tblExplorer.Name = "tblExplorer";
             // 
             // txtEula
