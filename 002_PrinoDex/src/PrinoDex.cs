@@ -776,7 +776,7 @@ namespace PrinoDex
         string getAscendingFile(PritaTra.QuickScanSettings setting)
         {
             LastError = "";
-            string fileExt = "*\\" + setting.ImageName + "*.*";
+            string fileExt = setting.ImageName + "*.*";
             string[] files = System.IO.Directory.GetFiles(setting.getPath(), fileExt);
             int newNum = 1;
             foreach (var file in files)
@@ -1341,7 +1341,7 @@ namespace PrinoDex
                 if (m_CurrentSetting.Deskew && !m_bScannerDeskew) m_Processor.Deskew(ref bmp, maxDeskewAngle, 3);
                 if (m_CurrentSetting.AutoCrop && !m_bScannerAutoCrop) m_Processor.AutoCrop(ref bmp, 75, 1);
                 if (m_CurrentSetting.AutoCorrect) m_Processor.AutoCorrect(ref bmp);
-                m_Images[i].ClearImage();
+                m_Images[i].CreateImage(bmp, m_bCacheToDisk);
             }
             if (!AutoSaveAfterScanning)
             {
@@ -1442,7 +1442,7 @@ namespace PrinoDex
             {
                  string filename = string.Empty;
                 SaveFileDialog dialogFile = new SaveFileDialog();
-                dialogFile.Filter = "PDF File (*.pdf)|*.pdf|JPG File(*.jpg)|*.jpg|TIFF File(*.tif)|*.tif";
+                dialogFile.Filter = "JPG File(*.jpg)|*.jpg|PDF File (*.pdf)|*.pdf|TIFF File(*.tif)|*.tif";
                 switch (m_CurrentSetting.FileExtension)
                 {
                     case 2: //OUTPUT_JPG
@@ -1466,14 +1466,14 @@ namespace PrinoDex
                         {
                             case ".PDF":
                             case ".pdf":
-                                fileExt = 1;
-                                break;
-                            case "tif":
                                 fileExt = 4;
+                                break;
+                            case ".tif":
+                                fileExt = 2;
                                 break;
                             case ".JPG":
                             case ".jpg":
-                                fileExt = 2;
+                                fileExt = 1;
                                 break;
                         }
 
