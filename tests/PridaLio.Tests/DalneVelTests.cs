@@ -23,7 +23,7 @@ namespace PridaLio.Tests
         public void TheHostAnswersHelloAndCopiesFilesForAClient()
         {
             string address = FreeAddress();
-            ServiceHost host = Program.StartHost(address);
+            ServiceHost host = DalneVel.Program.StartHost(address);
             ChannelFactory<IPridaLioService> factory = new ChannelFactory<IPridaLioService>(new BasicHttpBinding(), address);
             string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);

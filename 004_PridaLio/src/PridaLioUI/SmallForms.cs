@@ -47,24 +47,27 @@ namespace PridaLio.PridaLioUI
 
         public static void ShowSplashScreen()
         {
+            SplashScreenForm form = new SplashScreenForm();
+            form.Shown += delegate { if (m_Closed) form.Close(); };
             lock (m_Lock)
             {
                 if (m_Closed) return;
-                m_Form = new SplashScreenForm();
-                m_Form.Shown += delegate { if (m_Closed) m_Form.Close(); };
+                m_Form = form;
             }
-            Application.Run(m_Form);
+            Application.Run(form);
         }
 
         public static void CloseSplashScreen()
         {
+            SplashScreenForm form;
             lock (m_Lock)
             {
                 m_Closed = true;
-                if (m_Form != null && m_Form.IsHandleCreated)
-                {
-                    m_Form.BeginInvoke((MethodInvoker)m_Form.Close);
-                }
+                form = m_Form;
+            }
+            if (form != null && form.IsHandleCreated)
+            {
+                form.BeginInvoke((MethodInvoker)form.Close);
             }
         }
     }

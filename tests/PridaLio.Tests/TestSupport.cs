@@ -1,0 +1,169 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using System.Linq;
+using Microsoft.Data.Sqlite;
+using Xunit;
+
+namespace PridaLio.Tests
+{
+    /// <summary>
+    /// The program, started by its own start (Program.Main, run as the entry assembly on a thread
+    /// of its own, which becomes its UI thread), and driven on that thread.
+    /// </summary>
+    public static class App
+    {
+        private static Thread m_Thread;
+        private static Func<Form, DialogResult?> m_Answer;
+        private static readonly System.Threading.Timer m_Answerer = new System.Threading.Timer(delegate { AnswerModals(); }, null, 100, 100);
+        public static readonly System.Collections.Generic.List<string> Shown = new System.Collections.Generic.List<string>();
+
+        public static string Folder
+        {
+            get { return Path.GetDirectoryName(typeof(PridaLioUI.Main).Assembly.Location); }
+        }
+
+        /// <summary>
+        /// Starts the program and waits until its main window has loaded; null when the start
+        /// ended without one.
+        /// </summary>
+        public static PridaLioUI.Main Start(params string[] args)
+        {
+            PridaLioUI.Main before = PridaLioUI.Main.objMain;
+            m_Thread = new Thread(() => AppDomain.CurrentDomain.ExecuteAssembly(typeof(PridaLioUI.Main).Assembly.Location, args));
+            m_Thread.SetApartmentState(ApartmentState.STA);
+            m_Thread.Start();
+            PridaLioUI.Main main = null;
+            WaitFor(() => !m_Thread.IsAlive || ((main = PridaLioUI.Main.objMain) != before && main != null && main.IsHandleCreated), 60);
+            if (!m_Thread.IsAlive) return null;
+            main.Invoke((MethodInvoker)delegate { });
+            return main;
+        }
+
+        /// <summary>
+        /// Runs the action on the program's UI thread and waits for it.
+        /// </summary>
+        public static void Run(Action action)
+        {
+            Exception error = null;
+            PridaLioUI.Main.objMain.Invoke((MethodInvoker)delegate
+            {
+                try { action(); }
+                catch (Exception ex) { error = ex; }
+            });
+            if (error != null) throw new Exception("On the UI thread", error);
+        }
+
+        public static T Get<T>(Func<T> func)
+        {
+            T result = default(T);
+            Run(() => result = func());
+            return result;
+        }
+
+        /// <summary>
+        /// Closes the main window and waits until the program's start has returned.
+        /// </summary>
+        public static void Close()
+        {
+            if (m_Thread.IsAlive) PridaLioUI.Main.objMain.BeginInvoke((MethodInvoker)PridaLioUI.Main.objMain.Close);
+            Assert.True(m_Thread.Join(60000), "the program did not end");
+            m_Answer = null;
+        }
+
+        /// <summary>
+        /// Answers every modal window that opens with what the function gives (null leaves it
+        /// open), and records its texts.
+        /// </summary>
+        public static void Answer(Func<Form, DialogResult?> answer)
+        {
+            lock (Shown) Shown.Clear();
+            m_Answer = answer;
+        }
+
+        private static void AnswerModals()
+        {
+            Func<Form, DialogResult?> answer = m_Answer;
+            if (answer == null) return;
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+            {
+                if (!form.Modal || !form.IsHandleCreated) continue;
+                form.BeginInvoke((MethodInvoker)delegate
+                {
+                    if (!form.Modal || form.DialogResult != DialogResult.None) return;
+                    DialogResult? result = answer(form);
+                    if (result == null) return;
+                    string text = form.Text;
+                    foreach (Control control in form.Controls) text += "|" + control.Text;
+                    lock (Shown) Shown.Add(text);
+                    form.DialogResult = result.Value;
+                });
+            }
+        }
+
+        public static bool WaitFor(Func<bool> condition, int seconds = 20)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (DateTime.Now < end)
+            {
+                if (condition()) return true;
+                Thread.Sleep(100);
+            }
+            return condition();
+        }
+    }
+
+    /// <summary>
+    /// The program's stores and the scanner stand-in, fresh for a test.
+    /// </summary>
+    public static class Fixture
+    {
+        public static string SettingsDatabase
+        {
+            get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "LanreviaTechnology", PridaLioConstants.PRIDALIO_SDF); }
+        }
+
+        public static string LogFile
+        {
+            get { return Path.Combine(DrateVik.LogHandler.DefaultLogFolder, DrateVik.LogHandler.LOG_FILE_NAME); }
+        }
+
+        public static void FreshSettingsStore()
+        {
+            SqliteConnection.ClearAllPools();
+            File.Delete(SettingsDatabase);
+            foreach (string file in Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "*.qsp"))
+            {
+                File.Delete(file);
+            }
+            PridaLioCS.PridaLioSettingsOperations.dicConfigSettings.Clear();
+        }
+
+        /// <summary>
+        /// A scanner folder with the given sources, each holding the given number of sheets.
+        /// </summary>
+        public static string Scanner(int sheets, params string[] sources)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "scanner" + Guid.NewGuid().ToString("N"));
+            foreach (string source in sources)
+            {
+                Directory.CreateDirectory(Path.Combine(folder, source));
+                for (int i = 0; i < sheets; i++)
+                {
+                    using (Bitmap sheet = new Bitmap(200, 300))
+                    using (Graphics g = Graphics.FromImage(sheet))
+                    {
+                        g.Clear(Color.White);
+                        g.FillRectangle(Brushes.Black, 20, 20 + i * 10, 100, 30);
+                        sheet.Save(Path.Combine(folder, source, "sheet" + i + ".png"), ImageFormat.Png);
+                    }
+                }
+            }
+            Environment.SetEnvironmentVariable("PRIDALIO_SCANNER_DIR", folder);
+            return folder;
+        }
+    }
+}
