@@ -45,7 +45,7 @@ namespace OffLine.Installer
             try
             {
                 // Extract Install Directory.
-                String InstallPath = this.Context.Parameters["targetdir"];
+                String InstallPath = this.Context?.Parameters["targetdir"];
 
                 // Force the Current Directory to this path
                 Directory.SetCurrentDirectory(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location));
@@ -64,7 +64,7 @@ namespace OffLine.Installer
 
                 if (filePath.Length > 0)
                 {
-                    String subcommand = "/file=\"" + filePath;
+                    String subcommand = "/file=\"" + filePath + "\"";
                     Process p = System.Diagnostics.Process.Start(Assembly.GetExecutingAssembly().Location, subcommand);
                     try
                     {
@@ -95,7 +95,7 @@ namespace OffLine.Installer
             base.OnBeforeUninstall(savedState);
             try
             {
-                string installPath = this.Context.Parameters["targetdir"];
+                string installPath = this.Context?.Parameters["targetdir"];
 
                 // Uninstall extension
                 Directory.SetCurrentDirectory(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location));
