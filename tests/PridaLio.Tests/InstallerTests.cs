@@ -30,21 +30,30 @@ namespace PridaLio.Tests
             typeof(Installer).GetMethod(step, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(installer, new object[] { new Hashtable() });
         }
 
-        /// <summary>
-        /// The program processes started from this exe whose command line holds the argument.
-        /// </summary>
-        private static Process[] Started(string argument)
+        private static int[] Processes()
         {
-            return Directory.GetDirectories("/proc").Select(d => Path.GetFileName(d)).Where(p => p.All(char.IsDigit))
-                .Where(p => { try { string cmd = File.ReadAllText("/proc/" + p + "/cmdline"); return cmd.Contains(Exe) && cmd.Contains(argument); } catch { return false; } })
-                .Select(p => Process.GetProcessById(int.Parse(p))).ToArray();
+            return Directory.GetDirectories("/proc").Select(Path.GetFileName).Where(p => p.All(char.IsDigit)).Select(int.Parse).ToArray();
         }
 
-        private static Process WaitStarted(string argument)
+        /// <summary>
+        /// Waits for a process, not among those given, started from this exe with the argument in
+        /// its command line, and gives its id.
+        /// </summary>
+        private static int WaitStarted(string argument, int[] before)
         {
-            Process[] started = null;
-            Assert.True(App.WaitFor(() => (started = Started(argument)).Length > 0), "nothing started with " + argument);
-            return started[0];
+            for (DateTime end = DateTime.Now.AddSeconds(20); DateTime.Now < end; )
+            {
+                foreach (int pid in Processes().Except(before))
+                {
+                    try
+                    {
+                        string cmd = File.ReadAllText("/proc/" + pid + "/cmdline");
+                        if (cmd.Contains(Exe) && cmd.Contains(argument)) return pid;
+                    }
+                    catch (IOException) { }
+                }
+            }
+            throw new Exception("nothing started with " + argument);
         }
 
         [Fact]
@@ -53,14 +62,14 @@ namespace PridaLio.Tests
             string folder = Path.Combine(Path.GetTempPath(), "install" + Guid.NewGuid().ToString("N"));
             string record = Path.Combine(App.Folder, "filePath.txt");
             File.Delete(record);
+            int[] last = Processes();
             Raise("OnCommitted", folder);
-            Process program = WaitStarted(folder);
-            program.Kill();
+            Process.GetProcessById(WaitStarted(folder, last)).Kill();
 
             File.WriteAllText(record, folder + ".pdf");
+            last = Processes();
             Raise("OnCommitted", folder);
-            program = WaitStarted("/file=" + folder + ".pdf");
-            program.Kill();
+            Process.GetProcessById(WaitStarted("/file=" + folder + ".pdf", last)).Kill();
             Assert.False(File.Exists(record));
         }
 
@@ -68,13 +77,13 @@ namespace PridaLio.Tests
         public void BeforeTheUninstallTheProgramDoesItsCleanUpAndEndsWithoutAWindow()
         {
             App.Answer(form => DialogResult.OK);
-            Process[] started = new Process[0];
-            System.Threading.Thread watcher = new System.Threading.Thread(() => App.WaitFor(() => (started = Started("/uninstall")).Length > 0));
+            int[] last = Processes();
+            int started = 0;
+            System.Threading.Thread watcher = new System.Threading.Thread(() => started = WaitStarted("/uninstall", last));
             watcher.Start();
             Raise("OnBeforeUninstall", null);
-            watcher.Join();
-            Assert.NotEmpty(started);
-            Assert.True(started[0].WaitForExit(30000));
+            Assert.True(watcher.Join(30000));
+            Assert.True(App.WaitFor(() => !Directory.Exists("/proc/" + started)), "the clean-up start did not end");
             Assert.Single(App.Shown);
             App.Answer(null);
             Assert.Null(App.Start("/uninstall"));
