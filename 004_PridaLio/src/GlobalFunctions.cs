@@ -92,10 +92,20 @@ namespace PridaLio
             return ReadKey(PridaLioConstants.SERIAL_KEY_FILE_NAME);
         }
 
+        /// <summary>
+        /// The licence files' names are Windows paths. Mono maps them for opening a file, not for
+        /// File.Exists or File.Delete, so those take the local separator.
+        /// </summary>
+        private static string LocalPath(string file)
+        {
+            return file.Replace('\\', Path.DirectorySeparatorChar);
+        }
+
         private static string ReadKey(string file)
         {
             try
             {
+                file = LocalPath(file);
                 return File.Exists(file) ? File.ReadAllText(file).Trim() : string.Empty;
             }
             catch (Exception ex)
@@ -107,8 +117,8 @@ namespace PridaLio
 
         public static void DeleteSerialKeyFile()
         {
-            File.Delete(PridaLioConstants.SERIAL_KEY_FILE_NAME);
-            File.Delete(PridaLioConstants.FLOATING_SERIAL_KEY_FILE_NAME);
+            File.Delete(LocalPath(PridaLioConstants.SERIAL_KEY_FILE_NAME));
+            File.Delete(LocalPath(PridaLioConstants.FLOATING_SERIAL_KEY_FILE_NAME));
         }
 
         public static bool IsFloatingLicense
@@ -121,7 +131,7 @@ namespace PridaLio
         /// </summary>
         public static void LoadLicenseServerValue()
         {
-            server = File.Exists(PridaLioConstants.DO_NOT_DELETE_TXT) ? Server.developmentServer : Server.productionServer;
+            server = File.Exists(LocalPath(PridaLioConstants.DO_NOT_DELETE_TXT)) ? Server.developmentServer : Server.productionServer;
         }
 
         private static string LicenseServiceUrl
@@ -154,7 +164,9 @@ namespace PridaLio
                 }
                 dtFirstRunTime = firstRun;
             }
-            return (DateTime.Now - dtFirstRunTime).Days < PridaLioConstants.GRACE_PERIOD;
+            // A first-run date a day or more ahead of the clock would never run out: no grace.
+            int days = (DateTime.Now - dtFirstRunTime).Days;
+            return days >= 0 && days < PridaLioConstants.GRACE_PERIOD;
         }
 
         /// <summary>
