@@ -256,12 +256,12 @@ namespace PridaLio.PridaLioUI
         {
             if (this.cbDPI.SelectedIndex == -1)
             {
-                MessageBox.Show(CommonResource.ERR_INVALID_SCAN_SIZE, CommonResource.APP_NAME, MessageBoxButtons.OK);
+                MessageBox.Show(CommonResource.ERR_INVALID_DPI, CommonResource.APP_NAME, MessageBoxButtons.OK);
                 e.Page = this.wizardScanSettings;
             }
             else if (this.cbScanSize.SelectedIndex == -1)
             {
-                MessageBox.Show(CommonResource.ERR_INVALID_DPI, CommonResource.APP_NAME, MessageBoxButtons.OK);
+                MessageBox.Show(CommonResource.ERR_INVALID_SCAN_SIZE, CommonResource.APP_NAME, MessageBoxButtons.OK);
                 e.Page = this.wizardScanSettings;
             }
             else

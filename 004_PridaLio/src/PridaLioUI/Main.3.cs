@@ -71,6 +71,8 @@ namespace PridaLio.PridaLioUI
         public void AssembleTypeButtons(KryptonRibbonGroup group, string groupName, int groupType)
         {
             int i;
+            // The list mirrors the group the callers emptied: no button of an earlier build stays in it.
+            (groupType == 1 ? m_QuickScanButtons : m_QuickSettingsButtons).Clear();
             for (i = 0; i < m_Settings.Count; i++)
             {
                 // A setting with the reserved manual-scan name gets no ribbon button. Its values

@@ -441,6 +441,17 @@ namespace PridaLio.PridaLioUI {
       while (true)
       {
         System.Threading.Thread.Sleep(10000);
+        // While the setting is on, the scanner's own push buttons choose the quick scan.
+        if (PridaLio.PridaLioCS.PridaLioSettingsUtility.GetBoolCS(PridaLio.PridaLioConstants.LBL_SCAN_BTN_IS_CONTROLS_QUICK_SCAN))
+        {
+          try
+          {
+            this.Invoke((System.Windows.Forms.MethodInvoker)DetermineADFQuickScanEvent);
+          }
+          catch (System.Exception)
+          {
+          }
+        }
         if (PridaLio.PridaLioCS.PridaLioSettingsUtility.GetBoolCS(PridaLio.PridaLioConstants.SCAN_IN_PROGRESS))
         {
           try
@@ -636,7 +647,7 @@ namespace PridaLio.PridaLioUI {
             quickScanSettingsToBeSelected = m_Settings.Find(gs => gs.QuickFunctionKeyVal == PridaLio.PridaLioConstants.QS_HOTKEY_SCAN_1);
             foreach (LanreviaSettingButton tr_btn in m_QuickSettingsButtons)
             {
-              if (tr_btn.TextLine1 == quickScanSettingsToBeSelected.Name)
+              if (tr_btn.TextLine1 == quickScanSettingsToBeSelected?.Name)
               {
                 selectButton = qSButtons.Find(s => s.TextLine1 == quickScanSettingsToBeSelected.Name);
                 if (!selectButton.Checked)
@@ -652,7 +663,7 @@ namespace PridaLio.PridaLioUI {
             quickScanSettingsToBeSelected = m_Settings.Find(gs => gs.QuickFunctionKeyVal == PridaLio.PridaLioConstants.QS_HOTKEY_SCAN_2);
             foreach (LanreviaSettingButton tr_btn in m_QuickSettingsButtons)
             {
-              if (tr_btn.TextLine1 == quickScanSettingsToBeSelected.Name)
+              if (tr_btn.TextLine1 == quickScanSettingsToBeSelected?.Name)
               {
                 selectButton = qSButtons.Find(s => s.TextLine1 == quickScanSettingsToBeSelected.Name);
                 if (!selectButton.Checked)
@@ -668,7 +679,7 @@ namespace PridaLio.PridaLioUI {
             quickScanSettingsToBeSelected = m_Settings.Find(gs => gs.QuickFunctionKeyVal == PridaLio.PridaLioConstants.QS_HOTKEY_SCAN_3);
             foreach (LanreviaSettingButton tr_btn in m_QuickSettingsButtons)
             {
-              if (tr_btn.TextLine1 == quickScanSettingsToBeSelected.Name)
+              if (tr_btn.TextLine1 == quickScanSettingsToBeSelected?.Name)
               {
                 selectButton = qSButtons.Find(s => s.TextLine1 == quickScanSettingsToBeSelected.Name);
                 if (!selectButton.Checked)
@@ -684,7 +695,7 @@ namespace PridaLio.PridaLioUI {
             quickScanSettingsToBeSelected = m_Settings.Find(gs => gs.QuickFunctionKeyVal == PridaLio.PridaLioConstants.QS_HOTKEY_SCAN_4);
             foreach (LanreviaSettingButton tr_btn in m_QuickSettingsButtons)
             {
-              if (tr_btn.TextLine1 == quickScanSettingsToBeSelected.Name)
+              if (tr_btn.TextLine1 == quickScanSettingsToBeSelected?.Name)
               {
                 selectButton = qSButtons.Find(s => s.TextLine1 == quickScanSettingsToBeSelected.Name);
                 if (!selectButton.Checked)
