@@ -5,6 +5,8 @@ using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
 using Microsoft.Data.Sqlite;
 using Xunit;
 
@@ -33,7 +35,18 @@ namespace PridaLio.Tests
         public static PridaLioUI.Main Start(params string[] args)
         {
             PridaLioUI.Main before = PridaLioUI.Main.objMain;
-            m_Thread = new Thread(() => AppDomain.CurrentDomain.ExecuteAssembly(typeof(PridaLioUI.Main).Assembly.Location, args));
+            m_Thread = new Thread(() =>
+            {
+                // Mono's WindowsFormsSynchronizationContext posts through one static control, made
+                // on the first thread that used it: once a program started before in this process
+                // has ended, background workers' reports would go to that thread's queue, so the
+                // control is made again on this program's UI thread before the program starts.
+                RuntimeHelpers.RunClassConstructor(typeof(WindowsFormsSynchronizationContext).TypeHandle);
+                Control control = new Control();
+                control.CreateControl();
+                typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, control);
+                AppDomain.CurrentDomain.ExecuteAssembly(typeof(PridaLioUI.Main).Assembly.Location, args);
+            });
             m_Thread.SetApartmentState(ApartmentState.STA);
             m_Thread.Start();
             PridaLioUI.Main main = null;

@@ -478,7 +478,7 @@ namespace PridaLio.PridaLioUI
                         // this call.
                         if (m_Scanner.CurrentSetting.Email && !String.IsNullOrEmpty(PridaLioSettingsUtility.GetStringCS("EMAIL_SERVER")) && !String.IsNullOrEmpty(PridaLioSettingsUtility.GetStringCS("EMAIL_ADDRESS")) && !String.IsNullOrEmpty(PridaLioSettingsUtility.GetStringCS("EMAIL_PASSWORD")))
                         {
-                            GlobalFunctions.SendMailWithAttachments(files.ToArray(), txtEmailAddress.Text, PridaLioSettingsUtility.GetStringCS("EMAIL_SERVER"), PridaLioSettingsUtility.GetStringCS("EMAIL_ADDRESS"), GlobalFunctions.DecryptString(PridaLioSettingsUtility.GetStringCS("EMAIL_PASSWORD")), this.txtEmailSubject.Text);
+                            GlobalFunctions.SendMailWithAttachments(files.ToArray(), m_Scanner.CurrentSetting.EmailAddress, PridaLioSettingsUtility.GetStringCS("EMAIL_SERVER"), PridaLioSettingsUtility.GetStringCS("EMAIL_ADDRESS"), GlobalFunctions.DecryptString(PridaLioSettingsUtility.GetStringCS("EMAIL_PASSWORD")), this.txtEmailSubject.Text);
                         }
 
                         if (m_Browser != null && files.Count > 0)
@@ -770,7 +770,7 @@ namespace PridaLio.PridaLioUI
 
         /// <summary>
         /// Unticks Auto when the scanner is not ready. The tray menu entry at index 3 has its text
-        /// toggled between the two scanning keys to follow the Auto state.
+        /// toggled between its two labels to follow the Auto state.
         /// </summary>
         private void DoAutoScan()
         {
@@ -796,16 +796,16 @@ namespace PridaLio.PridaLioUI
 
                 if (chkQuickScanAuto.Checked)
                 {
-                    if (trayMenu.MenuItems[3].Text == "STOP_AUTOMATICALLY_SCANNING")
+                    if (trayMenu.MenuItems[3].Text == "Resume Auto Scan")
                     {
-                        trayMenu.MenuItems[3].Text = "START_AUTOMATICALLY_SCANNING";
+                        trayMenu.MenuItems[3].Text = "Stop Auto Scan";
                     }
                 }
                 else
                 {
-                    if (trayMenu.MenuItems[3].Text == "START_AUTOMATICALLY_SCANNING")
+                    if (trayMenu.MenuItems[3].Text == "Stop Auto Scan")
                     {
-                        trayMenu.MenuItems[3].Text = "STOP_AUTOMATICALLY_SCANNING";
+                        trayMenu.MenuItems[3].Text = "Resume Auto Scan";
                     }
                 }
             }
