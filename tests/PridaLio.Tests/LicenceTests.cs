@@ -51,9 +51,9 @@ namespace PridaLio.Tests
         {
             App.Answer(form =>
             {
-                FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                string text = App.MessageText(form);
                 if (text == null) return other(form);
-                lock (m_Messages) m_Messages.Add((string)text.GetValue(form));
+                lock (m_Messages) m_Messages.Add(text);
                 return StartTests.Field<MessageBoxButtons>(form, "msgbox_buttons") == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.OK;
             });
         }
@@ -200,9 +200,7 @@ namespace PridaLio.Tests
                 App.Run(deactivate.PerformClick);
                 Assert.Equal(new[] { texts.GetString("TXT_REMOVE_LICENSE"), texts.GetString("TXT_LICENSE_NOT_EXIST") }, m_Messages);
 
-                // Auto scan runs: the flag launchQuickScan sets and Deactivate reads. (A real auto
-                // scan could not be stopped in this test host: Mono hands a worker's completion to
-                // the first UI thread of the process, an earlier test's.)
+                // Auto scan runs: the flag launchQuickScan sets and Deactivate reads.
                 App.Run(() => ribbon.SelectedTab = StartTests.Field<KryptonRibbonTab>(main, "TabAbout"));
                 main.Scanner.AutoScan = true;
                 m_Messages.Clear();

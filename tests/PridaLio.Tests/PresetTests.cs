@@ -92,8 +92,7 @@ namespace PridaLio.Tests
             App.Answer(form =>
             {
                 if (form is LanreviaQuickScanWizardForm) return null;
-                FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                lock (Messages) Messages.Add(text == null ? form.Text : (string)text.GetValue(form));
+                lock (Messages) Messages.Add(App.MessageText(form) ?? form.Text);
                 return result;
             });
         }

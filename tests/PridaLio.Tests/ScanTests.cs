@@ -53,15 +53,15 @@ namespace PridaLio.Tests
 
         /// <summary>
         /// Answers every modal with the given answer (Cancel by default), and records message
-        /// boxes' texts (Mono's MessageBox draws its text: it is no control's).
+        /// boxes' texts.
         /// </summary>
         void Answer(Func<Form, DialogResult?> answer = null)
         {
             App.Answer(f =>
             {
-                FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                string text = App.MessageText(f);
                 DialogResult? result = answer == null ? DialogResult.Cancel : answer(f);
-                if (text != null && result != null) lock (m_Messages) m_Messages.Add((string)text.GetValue(f));
+                if (text != null && result != null) lock (m_Messages) m_Messages.Add(text);
                 return result;
             });
         }

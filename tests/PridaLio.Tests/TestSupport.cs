@@ -117,6 +117,16 @@ namespace PridaLio.Tests
             }
         }
 
+        /// <summary>
+        /// The text of a message box (Mono's MessageBox draws it: it is no control's), or null for
+        /// another window.
+        /// </summary>
+        public static string MessageText(Form form)
+        {
+            FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            return text == null ? null : (string)text.GetValue(form);
+        }
+
         public static bool WaitFor(Func<bool> condition, int seconds = 20)
         {
             DateTime end = DateTime.Now.AddSeconds(seconds);
