@@ -23,6 +23,17 @@ namespace PridaLio.Tests
         private static readonly System.Threading.Timer m_Answerer = new System.Threading.Timer(delegate { AnswerModals(); }, null, 100, 100);
         public static readonly System.Collections.Generic.List<string> Shown = new System.Collections.Generic.List<string>();
 
+        /// <summary>
+        /// Each program started here leaves its endless background workers (the grace-period and
+        /// scanner-button checks) on pool threads when it ends, as the process does not: the pool
+        /// keeps enough threads ready that the later programs' timers and this answerer still run
+        /// on time.
+        /// </summary>
+        static App()
+        {
+            ThreadPool.SetMinThreads(256, 256);
+        }
+
         public static string Folder
         {
             get { return Path.GetDirectoryName(typeof(PridaLioUI.Main).Assembly.Location); }
@@ -40,12 +51,21 @@ namespace PridaLio.Tests
                 // Mono's WindowsFormsSynchronizationContext posts through one static control, made
                 // on the first thread that used it: once a program started before in this process
                 // has ended, background workers' reports would go to that thread's queue, so the
-                // control is made again on this program's UI thread before the program starts.
+                // control is made again on this program's UI thread while the program runs.
                 RuntimeHelpers.RunClassConstructor(typeof(WindowsFormsSynchronizationContext).TypeHandle);
+                FieldInfo invokeControl = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic);
+                object first = invokeControl.GetValue(null);
                 Control control = new Control();
                 control.CreateControl();
-                typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, control);
-                AppDomain.CurrentDomain.ExecuteAssembly(typeof(PridaLioUI.Main).Assembly.Location, args);
+                invokeControl.SetValue(null, control);
+                try
+                {
+                    AppDomain.CurrentDomain.ExecuteAssembly(typeof(PridaLioUI.Main).Assembly.Location, args);
+                }
+                finally
+                {
+                    invokeControl.SetValue(null, first);
+                }
             });
             m_Thread.SetApartmentState(ApartmentState.STA);
             m_Thread.Start();
