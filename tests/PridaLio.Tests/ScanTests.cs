@@ -81,14 +81,13 @@ namespace PridaLio.Tests
         }
 
         /// <summary>
-        /// Starts the program and waits for the end of its window's load (App.Start returns once
-        /// the window has a handle, which Main makes in its constructor), and for the timer that
-        /// starts kiosk mode or auto scan two seconds later, so that it runs before the test goes on.
+        /// Starts the program and waits for the timer that starts kiosk mode or auto scan two
+        /// seconds after the window's load, so that it runs before the test goes on.
         /// </summary>
         Main Restart()
         {
             Main main = App.Start();
-            Assert.True(App.WaitFor(() => Field<IntPtr>("m_hwnd") != IntPtr.Zero && !Field<System.Timers.Timer>("m_StartKioskTimer").Enabled));
+            Assert.True(App.WaitFor(() => !Field<System.Timers.Timer>("m_StartKioskTimer").Enabled));
             App.Run(() => { });
             Answer();
             return main;

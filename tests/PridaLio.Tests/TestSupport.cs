@@ -21,6 +21,7 @@ namespace PridaLio.Tests
         private static Thread m_Thread;
         private static Func<Form, DialogResult?> m_Answer;
         private static readonly System.Threading.Timer m_Answerer = new System.Threading.Timer(delegate { AnswerModals(); }, null, 100, 100);
+        private static readonly FieldInfo IsLoaded = typeof(Form).GetField("is_loaded", BindingFlags.Instance | BindingFlags.NonPublic);
         public static readonly System.Collections.Generic.List<string> Shown = new System.Collections.Generic.List<string>();
 
         /// <summary>
@@ -40,8 +41,9 @@ namespace PridaLio.Tests
         }
 
         /// <summary>
-        /// Starts the program and waits until its main window has loaded; null when the start
-        /// ended without one.
+        /// Starts the program and waits until its main window has loaded (Mono's Form sets
+        /// is_loaded once its Load handlers have returned; the handle alone comes in Main's
+        /// constructor); null when the start ended without one.
         /// </summary>
         public static PridaLioUI.Main Start(params string[] args)
         {
@@ -70,7 +72,7 @@ namespace PridaLio.Tests
             m_Thread.SetApartmentState(ApartmentState.STA);
             m_Thread.Start();
             PridaLioUI.Main main = null;
-            WaitFor(() => !m_Thread.IsAlive || ((main = PridaLioUI.Main.objMain) != before && main != null && main.IsHandleCreated), 60);
+            WaitFor(() => !m_Thread.IsAlive || ((main = PridaLioUI.Main.objMain) != before && main != null && (bool)IsLoaded.GetValue(main)), 60);
             if (!m_Thread.IsAlive) return null;
             main.Invoke((MethodInvoker)delegate { });
             return main;
