@@ -29,11 +29,12 @@ namespace PridaLio.Tests
         }
 
         /// <summary>
-        /// The window once its load has come to the end (its handle kept, the manual preset assembled).
+        /// The window, whose load (App.Start returns at its end) kept its handle and assembled the
+        /// manual preset.
         /// </summary>
         internal static Main Loaded(Main main)
         {
-            Assert.True(App.WaitFor(() => App.Get(() => StartTests.Field<IntPtr>(main, "m_hwnd") != IntPtr.Zero && main.MSettings.Any(s => s.IsCustom))));
+            Assert.True(App.Get(() => StartTests.Field<IntPtr>(main, "m_hwnd") != IntPtr.Zero && main.MSettings.Any(s => s.IsCustom)));
             return main;
         }
 
