@@ -315,7 +315,18 @@ namespace LanreviaImageProcessing
             while (left < right && isBorder(left, top, 0, 1, bottom - top + 1)) left++;
             while (right > left && isBorder(right, top, 0, 1, bottom - top + 1)) right--;
             if (top == 0 && left == 0 && bottom == h - 1 && right == w - 1) return;
-            Replace(ref image, image.Clone(Rectangle.FromLTRB(left, top, right + 1, bottom + 1), image.PixelFormat));
+            Rectangle crop = Rectangle.FromLTRB(left, top, right + 1, bottom + 1);
+            if (image.PixelFormat != PixelFormat.Format1bppIndexed)
+            {
+                Replace(ref image, image.Clone(crop, image.PixelFormat));
+                return;
+            }
+            // GDI+ on Mono scrambles a 1 bpp Clone whose edges are not on whole bytes: black and
+            // white is cut from a 24 bpp copy and turned back.
+            using (Bitmap rgb = To24bpp(image, w, h))
+            {
+                Replace(ref image, ToFormat(rgb.Clone(crop, rgb.PixelFormat), image.PixelFormat));
+            }
         }
 
         /// <summary>

@@ -234,7 +234,7 @@ namespace PridaLio.Tests
             Fixture.Scanner(0, "Alpha");
             Main main = App.Start();
             ResourceManager texts = StartTests.Field<ResourceManager>(main, "ResourceManager");
-            PridaLioSettingsUtility.SetStringCS(PridaLioSettingsConstants.City, "Leeds");
+            App.Run(() => PridaLioSettingsUtility.SetStringCS(PridaLioSettingsConstants.City, "Leeds"));
             RegistrationForm registration = null;
             string loadedCity = null, storedEarly = null, country = null;
             Answer(form =>

@@ -342,6 +342,28 @@ public class PrinoDexTests : IDisposable
         }
     }
 
+    [Fact]
+    public void AutoCrop_KeepsABlackAndWhitePageWhole()
+    {
+        // At 100 dpi the bars start at x = 50, inside a byte of the 1 bpp rows.
+        AddSheet("1.png", 384, 576);
+        var setting = Preset(QuickScanSettings.FILE_FIXED, QuickScanSettings.FILE_BMP);
+        setting.DPI = QuickScanSettings.DPI_100;
+        setting.Color = QuickScanSettings.COLOR_BW;
+        setting.AutoCrop = true;
+
+        ScanBatch(setting);
+
+        using (var page = Load(Out("Scan.png")))
+        {
+            Assert.InRange(page.Width, 296, 304);
+            // The top bar's rows are black from edge to edge, the gap below it white.
+            Func<int, int> dark = y => Enumerable.Range(1, page.Width - 2).Count(x => page.GetPixel(x, y).R < 128);
+            Assert.Equal(page.Width - 2, dark(2));
+            Assert.Equal(0, dark(40));
+        }
+    }
+
     [Theory]
     [InlineData(QuickScanSettings.FILE_FIXED)]
     [InlineData(QuickScanSettings.FILE_DATE)]
@@ -388,7 +410,7 @@ public class PrinoDexTests : IDisposable
 
         var files = ScanBatch(Preset(QuickScanSettings.FILE_PROMPTED, QuickScanSettings.FILE_JPG));
 
-        typist.Join();
+        Assert.True(typist.Join(30000));
         AssertWritten(files, "chosen.jpg");
         Assert.Equal("JPEG", Magic(Out("chosen.jpg")));
     }

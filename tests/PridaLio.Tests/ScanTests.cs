@@ -233,12 +233,15 @@ namespace PridaLio.Tests
             Start(1, "Alpha", "Alpha");
             using (var smtp = new Smtp())
             {
-                PridaLioSettingsUtility.SetStringCS(PridaLioConstants.LBL_SMTP_SERVER_NAME, "127.0.0.1");
-                PridaLioSettingsUtility.SetIntCS(PridaLioConstants.LBL_SMTP_SERVER_USER_SECURE_PORT, smtp.Port);
-                PridaLioSettingsUtility.SetStringCS(PridaLioConstants.LBL_SMTP_SERVER_USER_EMAIL, "scanner@example.test");
-                PridaLioSettingsUtility.SetStringCS(PridaLioConstants.LBL_SMTP_SERVER_USER_PASSWORD, GlobalFunctions.EncryptString("s3cret", true));
-                PridaLioSettingsUtility.SetBoolCS(PridaLioConstants.LBL_SHOW_IMAGE_WINDOW, true);
-                App.Run(Clipboard.Clear);
+                App.Run(() =>
+                {
+                    PridaLioSettingsUtility.SetStringCS(PridaLioConstants.LBL_SMTP_SERVER_NAME, "127.0.0.1");
+                    PridaLioSettingsUtility.SetIntCS(PridaLioConstants.LBL_SMTP_SERVER_USER_SECURE_PORT, smtp.Port);
+                    PridaLioSettingsUtility.SetStringCS(PridaLioConstants.LBL_SMTP_SERVER_USER_EMAIL, "scanner@example.test");
+                    PridaLioSettingsUtility.SetStringCS(PridaLioConstants.LBL_SMTP_SERVER_USER_PASSWORD, GlobalFunctions.EncryptString("s3cret", true));
+                    PridaLioSettingsUtility.SetBoolCS(PridaLioConstants.LBL_SHOW_IMAGE_WINDOW, true);
+                    Clipboard.Clear();
+                });
                 // The JPEG preset scans while the settings page still shows the first one.
                 Preset(2, s => { s.Email = true; s.EmailAddress = "desk@example.test"; s.AutoPrint = true; s.Printer = "Nowhere"; s.CopyToClipboard = true; });
                 Click("btnQuickScanScan");
@@ -253,9 +256,12 @@ namespace PridaLio.Tests
                 Assert.Contains(mail, l => l.Contains("Photo2.jpg"));
                 Assert.Contains(mail, l => Decode(l).EndsWith("s3cret"));
 
-                App.Run(viewer.Close);
-                App.Run(Clipboard.Clear);
-                PridaLioSettingsUtility.SetBoolCS(PridaLioConstants.LBL_SHOW_IMAGE_WINDOW, false);
+                App.Run(() =>
+                {
+                    viewer.Close();
+                    Clipboard.Clear();
+                    PridaLioSettingsUtility.SetBoolCS(PridaLioConstants.LBL_SHOW_IMAGE_WINDOW, false);
+                });
                 Preset(2, s => { s.Email = false; s.AutoPrint = false; s.CopyToClipboard = false; });
                 AddSheet("Alpha", "next");
                 Click("btnQuickScanScan");
@@ -380,7 +386,7 @@ namespace PridaLio.Tests
             Assert.True(App.Get(() => Main.objMain.Visible));
             Assert.False(App.Get(() => Field<KryptonRibbonGroupButton>("chkQuickScanKiosk").Checked));
             Assert.True(Scanning());
-            PridaLioSettingsUtility.SetBoolCS(PridaLioConstants.LBL_START_KIOSK, true);
+            App.Run(() => PridaLioSettingsUtility.SetBoolCS(PridaLioConstants.LBL_START_KIOSK, true));
             Close();
 
             // Kiosk at start.

@@ -55,8 +55,11 @@ namespace PridaLio.Tests
             Main main = App.Start();
             try
             {
-                S.SetIntCS(PridaLioConstants.LBL_DESKEW_ANGLE, 20);
-                S.SetBoolCS(PridaLioConstants.LBL_SKIP_TWAIN_CHECK, true);
+                App.Run(() =>
+                {
+                    S.SetIntCS(PridaLioConstants.LBL_DESKEW_ANGLE, 20);
+                    S.SetBoolCS(PridaLioConstants.LBL_SKIP_TWAIN_CHECK, true);
+                });
                 decimal deskew = 0;
                 bool skip = false;
                 Settings(main, s =>
@@ -77,17 +80,17 @@ namespace PridaLio.Tests
                 Assert.Equal(20, deskew);
                 Assert.True(skip);
                 // Saved under the keys the scanning code reads.
-                Assert.True(S.GetBoolCS("PREVIEW_FINAL_IMAGES"));
-                Assert.Equal(80, S.GetIntCS("ROTATE_IMAGE_BY"));
-                Assert.Equal(20, S.GetIntCS("FLIP_IMAGE"));
-                Assert.Equal(5, S.GetIntCS("DELAY_SCANNING"));
-                Assert.True(S.GetBoolCS("KIOSK_ON_STARTUP"));
-                Assert.True(S.GetBoolCS("SIMULATE_SCANNER"));
-                Assert.False(S.GetBoolCS("AUTO_DESKEW_IMAGE"));
-                Assert.True(S.GetBoolCS(PridaLioConstants.BUFFER_IMAGES));
-                Assert.False(S.GetBoolCS(PridaLioConstants.ALLOW_SERVICE_TO_WRITE));
-                Assert.True(S.GetBoolCS(PridaLioConstants.UI_OPEN_METERING_LICENSE));
-                Assert.True(S.GetBoolCS(PridaLioConstants.SETTING_ENABLE_QS_HOTKEYS));
+                Assert.True(App.Get(() => S.GetBoolCS("PREVIEW_FINAL_IMAGES")));
+                Assert.Equal(80, App.Get(() => S.GetIntCS("ROTATE_IMAGE_BY")));
+                Assert.Equal(20, App.Get(() => S.GetIntCS("FLIP_IMAGE")));
+                Assert.Equal(5, App.Get(() => S.GetIntCS("DELAY_SCANNING")));
+                Assert.True(App.Get(() => S.GetBoolCS("KIOSK_ON_STARTUP")));
+                Assert.True(App.Get(() => S.GetBoolCS("SIMULATE_SCANNER")));
+                Assert.False(App.Get(() => S.GetBoolCS("AUTO_DESKEW_IMAGE")));
+                Assert.True(App.Get(() => S.GetBoolCS(PridaLioConstants.BUFFER_IMAGES)));
+                Assert.False(App.Get(() => S.GetBoolCS(PridaLioConstants.ALLOW_SERVICE_TO_WRITE)));
+                Assert.True(App.Get(() => S.GetBoolCS(PridaLioConstants.UI_OPEN_METERING_LICENSE)));
+                Assert.True(App.Get(() => S.GetBoolCS(PridaLioConstants.SETTING_ENABLE_QS_HOTKEYS)));
                 Assert.False(App.Get(() => main.Scanner.AllowServiceToWrite));
 
                 // Cancel keeps what is stored; the next opening shows it.
@@ -99,7 +102,7 @@ namespace PridaLio.Tests
                     return "btnCancel";
                 });
                 Assert.True(shown);
-                Assert.True(S.GetBoolCS(PridaLioConstants.LBL_SHOW_IMAGE_WINDOW));
+                Assert.True(App.Get(() => S.GetBoolCS(PridaLioConstants.LBL_SHOW_IMAGE_WINDOW)));
 
                 // A local document log without its path is refused with a message, and nothing is saved.
                 Settings(main, s =>
@@ -109,12 +112,12 @@ namespace PridaLio.Tests
                     return "btnOK";
                 });
                 Assert.Single(App.Shown);
-                Assert.Equal(80, S.GetIntCS(PridaLioConstants.LBL_JPEG_COMPRESSION));
+                Assert.Equal(80, App.Get(() => S.GetIntCS(PridaLioConstants.LBL_JPEG_COMPRESSION)));
 
                 // The auto-scan spinner clamps a stored value to its range.
                 foreach (int[] stored in new[] { new[] { 0, 1 }, new[] { 45, 30 } })
                 {
-                    S.SetIntCS(PridaLioConstants.LBL_AUTO_SCAN, stored[0]);
+                    App.Run(() => S.SetIntCS(PridaLioConstants.LBL_AUTO_SCAN, stored[0]));
                     decimal value = 0;
                     Settings(main, s =>
                     {

@@ -33,7 +33,7 @@ namespace PridaLio.Tests
                 Assert.Equal(new object[] { "Alpha", "Beta" }, App.Get(() => sources.Items.Cast<object>().ToArray()));
                 Assert.Equal(2, App.Get(() => Field<KryptonRibbonGroupComboBox>(main, "cmbManualSources").Items.Count));
 
-                string stored = CustomSettings.GetXML();
+                string stored = App.Get(CustomSettings.GetXML);
                 Assert.Contains("<" + PridaLioConstants.LBL_ENABLE_LOGGING + ">True<", stored);
                 Assert.Contains("<" + PridaLioConstants.LBL_AUTO_SCAN + ">1<", stored);
                 Assert.True(GlobalFunctions.blnRunningInGrace);
@@ -43,11 +43,18 @@ namespace PridaLio.Tests
                 App.Close();
             }
 
-            // The first start logs what the store lacked; a start on the stored settings logs nothing.
+            // The first start logs what the store lacked; a start on the stored settings logs
+            // nothing (at its close, the workers that App ends log their end).
             long logged = new FileInfo(Fixture.LogFile).Length;
             Assert.NotNull(App.Start());
-            App.Close();
-            Assert.Equal(logged, new FileInfo(Fixture.LogFile).Length);
+            try
+            {
+                Assert.Equal(logged, new FileInfo(Fixture.LogFile).Length);
+            }
+            finally
+            {
+                App.Close();
+            }
         }
     }
 }

@@ -25,15 +25,25 @@ namespace PridaLio.Tests
         public static readonly System.Collections.Generic.List<string> Shown = new System.Collections.Generic.List<string>();
 
         /// <summary>
-        /// Each program started here leaves its endless background workers (the grace-period and
-        /// scanner-button checks) on pool threads when it ends, as the process does not: the pool
-        /// keeps enough threads ready that the later programs' timers and this answerer still run
-        /// on time.
+        /// How long a call on the UI thread may take before the test fails.
         /// </summary>
-        static App()
+        private const int Patience = 90;
+
+        /// <summary>
+        /// The pool threads at work for the running program. Its work items carry the value of
+        /// m_Program with them (the execution context flows to the thread that runs them), and
+        /// the handler sees a thread take it up and put it down.
+        /// </summary>
+        private static readonly System.Collections.Generic.HashSet<Thread> m_Workers = new System.Collections.Generic.HashSet<Thread>();
+        private static readonly AsyncLocal<object> m_Program = new AsyncLocal<object>(change =>
         {
-            ThreadPool.SetMinThreads(256, 256);
-        }
+            if (!Thread.CurrentThread.IsThreadPoolThread) return;
+            lock (m_Workers)
+            {
+                if (change.CurrentValue != null) m_Workers.Add(Thread.CurrentThread);
+                else m_Workers.Remove(Thread.CurrentThread);
+            }
+        });
 
         public static string Folder
         {
@@ -60,6 +70,7 @@ namespace PridaLio.Tests
                 Control control = new Control();
                 control.CreateControl();
                 invokeControl.SetValue(null, control);
+                m_Program.Value = new object();
                 try
                 {
                     AppDomain.CurrentDomain.ExecuteAssembly(typeof(PridaLioUI.Main).Assembly.Location, args);
@@ -67,6 +78,7 @@ namespace PridaLio.Tests
                 finally
                 {
                     invokeControl.SetValue(null, first);
+                    EndWorkers();
                 }
             });
             m_Thread.SetApartmentState(ApartmentState.STA);
@@ -74,21 +86,58 @@ namespace PridaLio.Tests
             PridaLioUI.Main main = null;
             WaitFor(() => !m_Thread.IsAlive || ((main = PridaLioUI.Main.objMain) != before && main != null && (bool)IsLoaded.GetValue(main)), 60);
             if (!m_Thread.IsAlive) return null;
-            main.Invoke((MethodInvoker)delegate { });
+            Run(delegate { });
             return main;
         }
 
         /// <summary>
-        /// Runs the action on the program's UI thread and waits for it.
+        /// The program's process would end its endless background workers (the grace-period and
+        /// scanner-button checks) with it; this one goes on, so they are ended here. Left on their
+        /// pool threads, they would keep reading the later tests' settings, and the pool, which
+        /// adds a thread only every half second or so once all are busy, would hold the later
+        /// programs' timers and workers back by seconds.
+        /// </summary>
+        private static void EndWorkers()
+        {
+            Thread[] workers;
+            lock (m_Workers) workers = m_Workers.ToArray();
+            // The grace-period check catches what ends it and, on Mono, may then loop on: its
+            // loop ends with the grace period, which is given back once the workers are done.
+            bool grace = GlobalFunctions.blnRunningInGrace;
+            GlobalFunctions.blnRunningInGrace = false;
+            foreach (Thread worker in workers) worker.Abort();
+            // Each is done once it has put the program's value down (and logged its end).
+            WaitFor(() => { lock (m_Workers) return m_Workers.Count == 0; }, 10);
+            GlobalFunctions.blnRunningInGrace = grace;
+            lock (m_Workers) m_Workers.Clear();
+        }
+
+        /// <summary>
+        /// Runs the action on the program's UI thread (at once when called there) and waits for
+        /// it. When it has not come back in time (a dialog that nothing answers, say), the test
+        /// fails once every dialog has been cancelled, as they are from then on, so that the
+        /// program can end.
         /// </summary>
         public static void Run(Action action)
         {
+            if (!PridaLioUI.Main.objMain.InvokeRequired)
+            {
+                action();
+                return;
+            }
             Exception error = null;
-            PridaLioUI.Main.objMain.Invoke((MethodInvoker)delegate
+            IAsyncResult call = PridaLioUI.Main.objMain.BeginInvoke((MethodInvoker)delegate
             {
                 try { action(); }
                 catch (Exception ex) { error = ex; }
             });
+            if (!call.AsyncWaitHandle.WaitOne(Patience * 1000))
+            {
+                string open = string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " \"" + (MessageText(f) ?? f.Text) + "\""));
+                m_Answer = form => DialogResult.Cancel;
+                call.AsyncWaitHandle.WaitOne(Patience * 1000);
+                throw new TimeoutException("The UI thread did not come back within " + Patience + " s; open windows: " + open);
+            }
             if (error != null) throw new Exception("On the UI thread", error);
         }
 
@@ -104,7 +153,7 @@ namespace PridaLio.Tests
         /// </summary>
         public static void Close()
         {
-            if (m_Thread.IsAlive) PridaLioUI.Main.objMain.BeginInvoke((MethodInvoker)PridaLioUI.Main.objMain.Close);
+            if (m_Thread.IsAlive && PridaLioUI.Main.objMain.IsHandleCreated) PridaLioUI.Main.objMain.BeginInvoke((MethodInvoker)PridaLioUI.Main.objMain.Close);
             Assert.True(m_Thread.Join(60000), "the program did not end");
             m_Answer = null;
         }

@@ -47,7 +47,7 @@ namespace PridaLio.Tests
 
         private void Do(Action action)
         {
-            m_Form.Invoke(action);
+            App.Run(action);
         }
 
         private string Page()
