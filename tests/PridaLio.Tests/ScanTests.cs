@@ -94,16 +94,13 @@ namespace PridaLio.Tests
         }
 
         /// <summary>
-        /// Stops a running scan, then closes the program once its UI thread is back in its own
-        /// message loop. (The scanner's stop waits for its worker in a loop of
-        /// Application.DoEvents; with several programs run one after another in this process, a
-        /// window closed inside that loop, or a stop made while closing, can leave the program's
+        /// Stops a running scan, then closes the program. (The scanner's stop waits for its worker
+        /// in a loop of Application.DoEvents: a stop made while closing can leave the program's
         /// message loop running.)
         /// </summary>
         static void Close()
         {
             if (Scanning()) App.Run(() => typeof(Main).GetMethod("myStopAutoScanning", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Main.objMain, null));
-            Assert.True(App.WaitFor(() => !App.Get(() => new System.Diagnostics.StackTrace().ToString().Contains("DoEvents"))));
             App.Close();
         }
 

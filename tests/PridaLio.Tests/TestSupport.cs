@@ -133,7 +133,7 @@ namespace PridaLio.Tests
             });
             if (!call.AsyncWaitHandle.WaitOne(Patience * 1000))
             {
-                string open = string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " \"" + (MessageText(f) ?? f.Text) + "\""));
+                string open = OpenWindows();
                 m_Answer = form => DialogResult.Cancel;
                 call.AsyncWaitHandle.WaitOne(Patience * 1000);
                 throw new TimeoutException("The UI thread did not come back within " + Patience + " s; open windows: " + open);
@@ -149,13 +149,29 @@ namespace PridaLio.Tests
         }
 
         /// <summary>
-        /// Closes the main window and waits until the program's start has returned.
+        /// Closes the main window once the UI thread is back in its own message loop, and waits
+        /// until the program's start has returned. (On Mono, a close made inside a dialog's loop
+        /// or Application.DoEvents ends that loop only, and the program's goes on.)
         /// </summary>
         public static void Close()
         {
-            if (m_Thread.IsAlive && PridaLioUI.Main.objMain.IsHandleCreated) PridaLioUI.Main.objMain.BeginInvoke((MethodInvoker)PridaLioUI.Main.objMain.Close);
-            Assert.True(m_Thread.Join(60000), "the program did not end");
+            if (m_Thread.IsAlive && PridaLioUI.Main.objMain.IsHandleCreated)
+            {
+                WaitFor(() => Get(() =>
+                {
+                    string stack = new System.Diagnostics.StackTrace().ToString();
+                    if (stack.Contains("DoEvents") || stack.IndexOf("Application.RunLoop") != stack.LastIndexOf("Application.RunLoop")) return false;
+                    PridaLioUI.Main.objMain.Close();
+                    return true;
+                }), 60);
+            }
+            Assert.True(m_Thread.Join(60000), "the program did not end; open windows: " + OpenWindows());
             m_Answer = null;
+        }
+
+        private static string OpenWindows()
+        {
+            return string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " \"" + (MessageText(f) ?? f.Text) + "\""));
         }
 
         /// <summary>
