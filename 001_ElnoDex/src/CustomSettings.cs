@@ -264,13 +264,13 @@ namespace ElnoDex
             {
                 if (path.Length > 0)
                 {
-                    SqliteConnection sqliteConnection = new SqliteConnection(GetDatabaseConnectionString());
+                    using SqliteConnection sqliteConnection = new SqliteConnection(GetDatabaseConnectionString());
 
                     string strQuery = Constants.GET_QS_XML_QUERY1;
                     SqliteCommand cmd = new SqliteCommand(strQuery, sqliteConnection);
                     cmd.Parameters.AddWithValue(Constants.AT_PATH, path);
                     sqliteConnection.Open();
-                    SqliteDataReader dr = cmd.ExecuteReader();
+                    using SqliteDataReader dr = cmd.ExecuteReader();
                     DataTable dtbl = new DataTable();
                     dtbl.Load(dr);
 
@@ -299,12 +299,12 @@ namespace ElnoDex
             DataTable dtbl = new DataTable();
             try
             {
-                SqliteConnection sqliteConnection = new SqliteConnection(GetDatabaseConnectionString());
+                using SqliteConnection sqliteConnection = new SqliteConnection(GetDatabaseConnectionString());
 
                 string strQuery = Constants.GET_QS_XML_QUERY3;
                 SqliteCommand cmd = new SqliteCommand(strQuery, sqliteConnection);
                 sqliteConnection.Open();
-                SqliteDataReader dr = cmd.ExecuteReader();
+                using SqliteDataReader dr = cmd.ExecuteReader();
                 dtbl.Load(dr);
                 for (int i = 0; i < dtbl.Rows.Count; i++)
                 {
@@ -406,13 +406,13 @@ namespace ElnoDex
                 bool bIsUserInDatabase = false;
                 if (strUser.Length > 0)
                 {
-                    SqliteConnection sqliteConnection = new SqliteConnection(GetDatabaseConnectionString());
+                    using SqliteConnection sqliteConnection = new SqliteConnection(GetDatabaseConnectionString());
 
                     string strQuery = Constants.GET_USER_XML_QUERY1;
                     SqliteCommand cmd = new SqliteCommand(strQuery, sqliteConnection);
                     cmd.Parameters.AddWithValue(Constants.AT_USERNAME, strUser);
                     sqliteConnection.Open();
-                    SqliteDataReader dr = cmd.ExecuteReader();
+                    using SqliteDataReader dr = cmd.ExecuteReader();
                     DataTable dtbl = new DataTable();
                     dtbl.Load(dr);
 
@@ -457,6 +457,7 @@ namespace ElnoDex
             }
             catch (Exception e)
             {
+                LogHandler.LogError(e);
             }
         }
 
@@ -531,6 +532,7 @@ namespace ElnoDex
             }
             catch (Exception e)
             {
+                LogHandler.LogError(e);
             }
         }
 
@@ -545,13 +547,13 @@ namespace ElnoDex
                 string strRetVal = string.Empty;
                 if (strUser.Length > 0)
                 {
-                    SqliteConnection sqliteConnection = new SqliteConnection(GetDatabaseConnectionString());
+                    using SqliteConnection sqliteConnection = new SqliteConnection(GetDatabaseConnectionString());
 
                     string strQuery = Constants.GET_USER_XML_QUERY1;
                     SqliteCommand cmd = new SqliteCommand(strQuery, sqliteConnection);
                     cmd.Parameters.AddWithValue(Constants.AT_USERNAME, strUser);
                     sqliteConnection.Open();
-                    SqliteDataReader dr = cmd.ExecuteReader();
+                    using SqliteDataReader dr = cmd.ExecuteReader();
                     DataTable dtbl = new DataTable();
                     dtbl.Load(dr);
 
@@ -627,7 +629,7 @@ namespace ElnoDex
         {
             try
             {
-                SqliteConnection databaseConnection = new SqliteConnection(GetDatabaseConnectionString());
+                using SqliteConnection databaseConnection = new SqliteConnection(GetDatabaseConnectionString());
                 databaseConnection.Open();
 
                 using (SqliteCommand databaseCommand = new SqliteCommand())
