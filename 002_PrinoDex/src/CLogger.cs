@@ -101,7 +101,7 @@ namespace PrinoDex
             StringBuilder sbNewLogFileName = new StringBuilder();
             // The new name puts a timestamp before the original file name in the same folder, for
             // example 20240101083000app.log for app.log.
-            sbNewLogFileName.AppendFormat(@"{0}\{1}{2}", m_sPath, DateTime.Now.ToString("yyyyMMddhhmmss"), m_sLogFileName);
+            sbNewLogFileName.AppendFormat(@"{0}\{1}{2}", m_sPath, DateTime.Now.ToString("yyyyMMddHHmmss"), m_sLogFileName);
 
             if (m_swLogFile != null)
             {
@@ -232,6 +232,7 @@ namespace PrinoDex
                 {
                     m_bLogErrorRecoveryAttemptedOnce = true;
                     RepairFile();
+                    m_swLogFile.WriteLine(m_sbMsg);
                 }
 
                 else

@@ -27,6 +27,9 @@ namespace PrinoDex
         [DllImport("user32.dll")]
         public static extern IntPtr GetDesktopWindow();
 
+        [DllImport("gdi32.dll")]
+        static extern bool DeleteObject(IntPtr hObject);
+
         public delegate void FinalizeImagesDelegate(bool bInvoke, bool bDoneScanning);
         public event FinalizeImagesDelegate FinalizeImagesCallback;
 
@@ -298,7 +301,7 @@ namespace PrinoDex
             try
             {
                 GetSourceInfo(name);
-                return true;
+                return m_SelectedSource != IntPtr.Zero;
             }
             catch (Exception ex)
             {
@@ -627,7 +630,7 @@ namespace PrinoDex
             {
                 if (m_SelectedSource != IntPtr.Zero)
                 {
-                    int deskew = Dynarithmic.TwainAPI.DTWAIN_IsAutoDeskewEnabled(m_SelectedSource);
+                    int deskew = Dynarithmic.TwainAPI.DTWAIN_IsAutoDeskewSupported(m_SelectedSource);
                     if (deskew == 1) return true;
                     return false;
                 }
@@ -1134,8 +1137,10 @@ namespace PrinoDex
                     6, 32,
                     6, pFloatArray
                     );
+                Dynarithmic.TwainAPI.DTWAIN_ArrayDestroy(pFloatArray);
                 return true;
             }
+            Dynarithmic.TwainAPI.DTWAIN_ArrayDestroy(pFloatArray);
             return false;
         }
 
@@ -1144,10 +1149,10 @@ namespace PrinoDex
             try
             {
 
-                bool result = SetCustomCapNumeric(100, true);
+                bool result = SetCustomCapNumeric(100, enable);
 
                 if (!result) return;
-                result = SetCustomCapNumeric(111, true);
+                result = SetCustomCapNumeric(111, enable);
             }
             catch (Exception ex)
             {
@@ -1277,7 +1282,7 @@ namespace PrinoDex
                 else
                 {
                     
-                    if (!(m_CurrentSetting.FileExtension == 3 && m_CurrentSetting.FileExtension == 0) || m_CurrentSetting.PageLayout == (int)PageLayoutOption.MULTIMGASSEMBLE)
+                    if (!(m_CurrentSetting.FileExtension == 3 || m_CurrentSetting.FileExtension == 0) || m_CurrentSetting.PageLayout == (int)PageLayoutOption.MULTIMGASSEMBLE)
                     {
                         for (int i = 0; i < m_Images.Count; i++)
                         {
@@ -1369,9 +1374,9 @@ namespace PrinoDex
             else
             {
                 Bitmap assembledImage = null;
-                // Settings 3, 4 and 5, and setting 0 with multi-page layout, produce one output
-                // name. Only setting 0 is written here, as a multi-page PDF.
-                if ((m_CurrentSetting.FileExtension == 3 || m_CurrentSetting.FileExtension == 4 || m_CurrentSetting.FileExtension == 5)
+                // Setting 3, and setting 0 with multi-page layout, produce one output name. Only
+                // setting 0 is written here, as a multi-page PDF.
+                if (m_CurrentSetting.FileExtension == 3
                     || (m_CurrentSetting.FileExtension == 0 && m_CurrentSetting.PageLayout == (int)PageLayoutOption.MULTIPAGE))
                 {
                     filename = getFilename(m_CurrentSetting, -1, ref fileExt);
@@ -2084,9 +2089,8 @@ namespace PrinoDex
                         m_Images.Add(am);
                     }
                     ScanSucceeded = true;
-                    Dynarithmic.TwainAPI.DTWAIN_DestroyAcquisitionArray(pArray, 0);
-
                 }
+                Dynarithmic.TwainAPI.DTWAIN_DestroyAcquisitionArray(pArray, 1);
             }
             catch (Exception ex)
             {
@@ -2100,11 +2104,13 @@ namespace PrinoDex
 
         /// <summary>
         /// DTWAIN converts the DIB to a GDI bitmap handle, and Bitmap.FromHbitmap builds a managed
-        /// Bitmap from it.
+        /// Bitmap from it (a copy, so the handle is deleted).
         /// </summary>
         private static Bitmap BitmapFromDIB(IntPtr pDIB)
         {
-            var bmp = Bitmap.FromHbitmap(Dynarithmic.TwainAPI.DTWAIN_ConvertDIBToBitmap(pDIB, IntPtr.Zero));
+            IntPtr hBitmap = Dynarithmic.TwainAPI.DTWAIN_ConvertDIBToBitmap(pDIB, IntPtr.Zero);
+            var bmp = Bitmap.FromHbitmap(hBitmap);
+            DeleteObject(hBitmap);
             return bmp;
         }
 
@@ -2134,9 +2140,10 @@ namespace PrinoDex
         public void ClearSpecificImage()
         {
             var idx = m_Images.Count - 1;
+            if (idx < 0) return;
             var img = m_Images[idx].GetImage();
             m_Images[idx].DeleteImage();
-            m_Images.Clear();
+            m_Images.RemoveAt(idx);
         }
 
         /// <summary>

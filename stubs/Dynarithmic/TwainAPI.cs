@@ -22,8 +22,9 @@ namespace Dynarithmic
     ///
     /// Each image is resampled from the file's own DPI (a file that gives none counts as scanned
     /// at the DPI set) to the DPI set, and made colour (24 bpp), grey (8 bpp) or black and white
-    /// (1 bpp) as the pixel type says. It is handed over as an HBITMAP from Bitmap.GetHbitmap;
-    /// DTWAIN_ConvertDIBToBitmap hands that handle on. The manufacturer is "Stand-in". Paper
+    /// (1 bpp) as the pixel type says. It is handed over as an HBITMAP from Bitmap.GetHbitmap (on
+    /// Mono a libgdiplus image, freed with GdipDisposeImage); DTWAIN_ConvertDIBToBitmap hands on a
+    /// copy of it, and DTWAIN_DestroyAcquisitionArray frees the images when asked. The manufacturer is "Stand-in". Paper
     /// size, duplex, deskew, border detection, rotation, blank-page detection and custom
     /// capabilities are unsupported: their setters and queries return 0. There is no driver
     /// dialog, so DTWAIN_ShowUIOnly returns 0 and a UI asked for with an acquisition is not shown.
@@ -266,7 +267,7 @@ namespace Dynarithmic
         public static int DTWAIN_SetBlankPageDetection(IntPtr source, double threshold, int discard_option, int bSet) { return 0; }
         public static int DTWAIN_GetBlankPageAutoDetection(IntPtr source) { return 0; }
         public static int DTWAIN_EnableAutoDeskew(IntPtr source, int bSet) { return 0; }
-        public static int DTWAIN_IsAutoDeskewEnabled(IntPtr source) { return 0; }
+        public static int DTWAIN_IsAutoDeskewSupported(IntPtr source) { return 0; }
         public static int DTWAIN_EnableAutoRotate(IntPtr source, int bSet) { return 0; }
         public static int DTWAIN_IsAutoRotateSupported(IntPtr source) { return 0; }
         public static int DTWAIN_IsDuplexSupported(IntPtr source) { return 0; }
@@ -281,7 +282,21 @@ namespace Dynarithmic
             return NewHandle(new List<object>());
         }
 
+        [DllImport("gdiplus")]
+        static extern int GdipDisposeImage(IntPtr image);
+
         public static int DTWAIN_DestroyAcquisitionArray(IntPtr array, int bDestroyData)
+        {
+            var acqs = Lookup<List<object>>(array);
+            if (acqs != null && bDestroyData != 0)
+            {
+                foreach (List<IntPtr> images in acqs)
+                    foreach (IntPtr image in images) GdipDisposeImage(image);
+            }
+            return DTWAIN_ArrayDestroy(array);
+        }
+
+        public static int DTWAIN_ArrayDestroy(IntPtr array)
         {
             lock (m_Lock)
             {
@@ -419,7 +434,13 @@ namespace Dynarithmic
             return ((List<IntPtr>)Lookup<List<object>>(acquisitions)[nWhichAcq])[nWhichDib];
         }
 
-        public static IntPtr DTWAIN_ConvertDIBToBitmap(IntPtr hDib, IntPtr hPalette) { return hDib; }
+        public static IntPtr DTWAIN_ConvertDIBToBitmap(IntPtr hDib, IntPtr hPalette)
+        {
+            using (var image = Image.FromHbitmap(hDib))
+            {
+                return image.GetHbitmap();
+            }
+        }
 
         public static int DTWAIN_GetLastError() { return m_LastError; }
 

@@ -20,6 +20,8 @@ public class PrinoDexTests : IDisposable
     readonly string m_Out;
     readonly List<PrinoDex.PrinoDex> m_Scanners = new List<PrinoDex.PrinoDex>();
     readonly List<string> m_Kept = new List<string>();
+    // What Main's FinalizeImages does with a batch; by default the overload it calls.
+    Action<PrinoDex.PrinoDex, List<string>> m_PostScan = (scanner, files) => scanner.PostScanImageProcessing(files, 90, 10, false, false, false);
 
     public PrinoDexTests()
     {
@@ -91,7 +93,7 @@ public class PrinoDexTests : IDisposable
         {
             if (scanner.GetCurrentImageCount() > 0)
             {
-                scanner.PostScanImageProcessing(files, 90, 10, false, false, false);
+                m_PostScan(scanner, files);
                 scanner.ClearImages();
             }
             batchDone(doneScanning);
@@ -212,6 +214,41 @@ public class PrinoDexTests : IDisposable
     }
 
     [Fact]
+    public void ScannedDocumentsOverload_PutsMultiPageSheetsIntoOnePdf()
+    {
+        AddSheet("1.png");
+        AddSheet("2.png");
+        m_PostScan = (scanner, files) =>
+        {
+            var documents = new Dictionary<string, ScannedDL>();
+            scanner.PostScanImageProcessing(files, 90, 10, ref documents);
+        };
+
+        var files = ScanBatch(Preset(QuickScanSettings.FILE_FIXED, QuickScanSettings.FILE_PDF, QuickScanSettings.PAGE_MULTI));
+
+        AssertWritten(files, "Scan.pdf");
+        Assert.Equal(2, PdfPages(Out("Scan.pdf")));
+    }
+
+    [Fact]
+    public void ClearSpecificImage_DropsOnlyTheLastPage()
+    {
+        NewScanner().ClearSpecificImage();
+        AddSheet("1.png");
+        AddSheet("2.png");
+        int left = -1;
+        m_PostScan = (scanner, files) =>
+        {
+            scanner.ClearSpecificImage();
+            left = scanner.GetCurrentImageCount();
+        };
+
+        ScanBatch(Preset());
+
+        Assert.Equal(1, left);
+    }
+
+    [Fact]
     public void ScanEvery_SavesEachBatchUntilTheSourceGoes()
     {
         var scanner = NewScanner();
@@ -277,6 +314,18 @@ public class PrinoDexTests : IDisposable
         AssertWritten(files, "Scan-1.tif", "Scan-2.tif");
         Assert.Equal("TIFF", Magic(Out("Scan-1.tif")));
         Assert.Equal("TIFF", Magic(Out("Scan-2.tif")));
+    }
+
+    [Fact]
+    public void PerPage_AStoredPresetsBmpSetting_WritesEverySheet()
+    {
+        AddSheet("1.png");
+        AddSheet("2.png");
+
+        // FileExtension 4 is named ".bmp"; PrinoDex saves it as a single page is saved.
+        var files = ScanBatch(Preset(QuickScanSettings.FILE_FIXED, QuickScanSettings.FILE_WORD));
+
+        AssertWritten(files, "Scan-1.bmp", "Scan-2.bmp");
     }
 
     [Fact]
