@@ -90,6 +90,7 @@ namespace PritaTra
                     bitmapImage.Save(stream, ImageFormat.Jpeg);
                     returnValue = stream.ToArray();
                 }
+                bitmapImage.Dispose();
             }
 
             return returnValue;
@@ -129,6 +130,7 @@ namespace PritaTra
                     // An empty page list makes GetCombinedImage index an empty width list, which
                     // throws inside it and yields null.
                     returnValue = GetCombinedImage(listOfImages, 300);
+                    foreach (var pageImage in listOfImages) pageImage.Dispose();
                 }
 
                 return returnValue;
@@ -236,7 +238,7 @@ namespace PritaTra
                     // The file is loaded only to count pages; the text itself comes from
                     // ExtractFilePageText, which reads the file again for each page with the given
                     // password.
-                    pdfLibrary.LoadFromFile(strFileName, string.Empty);
+                    pdfLibrary.LoadFromFile(strFileName, password);
                     var pageCount = pdfLibrary.PageCount();
 
                     for (var i = 1; i <= pageCount; i++)

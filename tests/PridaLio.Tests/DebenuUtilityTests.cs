@@ -106,6 +106,13 @@ namespace PridaLio.Tests
             File.WriteAllBytes(pdf, builder.Build());
 
             Assert.Equal("AlphaBetaGamma", new DebenuUtility().GetPDFText(pdf));
+
+            // The same text behind a password, read with it.
+            var locked = PdfSharp.Pdf.IO.PdfReader.Open(pdf, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Modify);
+            locked.SecuritySettings.UserPassword = "secret";
+            locked.SecuritySettings.OwnerPassword = "secret-owner";
+            locked.Save(Path.Combine(folder, "locked.pdf"));
+            Assert.Equal("AlphaBetaGamma", new DebenuUtility().GetPDFText(Path.Combine(folder, "locked.pdf"), "secret"));
         }
 
         [Fact]
