@@ -237,6 +237,7 @@ namespace PridaLio.Tests
             App.Run(() => PridaLioSettingsUtility.SetStringCS(PridaLioSettingsConstants.City, "Leeds"));
             RegistrationForm registration = null;
             string loadedCity = null, storedEarly = null, country = null;
+            string[] states = null;
             Answer(form =>
             {
                 if (!(form is RegistrationForm)) return Serial(form, "SERIAL-0001");
@@ -246,11 +247,13 @@ namespace PridaLio.Tests
                 loadedCity = box("txtCity").Text;
                 box("txtFirstName").Text = "Ada";
                 box("txtLastName").Text = "Lovelace";
-                box("txtEmailId").Text = "ada@example.com";
+                box("txtEmailId").Text = "ada@example.info";
                 box("txtPhone").Text = "0123456789";
                 box("txtAddress1").Text = "1 Main Street";
                 box("txtZip").Text = "12345";
                 ComboBox countries = StartTests.Field<ComboBox>(form, "cmbCountryName");
+                countries.SelectedItem = "Australia";
+                states = StartTests.Field<ComboBox>(form, "cmbState").Items.Cast<string>().ToArray();
                 countries.SelectedIndex = 1;
                 country = (string)countries.SelectedItem;
                 StartTests.Field<CheckedListBox>(form, "lbchIndustry").SetItemChecked(0, true);
@@ -286,8 +289,9 @@ namespace PridaLio.Tests
             }, m_Messages);
             Assert.Equal("Leeds", loadedCity);
             Assert.Equal(string.Empty, storedEarly);
-            Assert.Equal(",Ada,Lovelace,ada@example.com,0123456789,Leeds," + country + ",12345,Commerical Business", registration.strUserData);
-            Assert.Equal("ada@example.com", PridaLioSettingsUtility.GetStringCS(PridaLioSettingsConstants.Email));
+            Assert.Equal(",Ada,Lovelace,ada@example.info,0123456789,Leeds," + country + ",12345,Commerical Business", registration.strUserData);
+            Assert.Equal("ada@example.info", PridaLioSettingsUtility.GetStringCS(PridaLioSettingsConstants.Email));
+            Assert.Contains("Western Australia", states);
             Assert.Equal("1 Main Street", PridaLioSettingsUtility.GetStringCS(PridaLioSettingsConstants.Address1));
             Assert.Equal(country, PridaLioSettingsUtility.GetStringCS(PridaLioSettingsConstants.RegriCountryName));
             Assert.Equal("Commerical Business", PridaLioSettingsUtility.GetStringCS(PridaLioSettingsConstants.RegriIndustry));

@@ -323,6 +323,18 @@ namespace PridaLio.Tests
 
                 App.Run(() => PridaLioSettingsUtility.SetBoolCS(PridaLioConstants.LBL_SCAN_BTN_IS_CONTROLS_QUICK_SCAN, true));
                 Assert.True(App.WaitFor(() => Checked() == "JPEG", 12));
+
+                // A button past the presets leaves no quick scan chosen; the edited preset's folder can still be picked.
+                File.WriteAllText(Path.Combine(driver, "PushButtonEventWia.ini"), "[PushButton]\nButton=9\n");
+                Assert.True(App.WaitFor(() => Checked() == "", 12));
+                Answer(DialogResult.Cancel);
+                App.Run(() =>
+                {
+                    F<KryptonRibbon>("MainRibbon").SelectedTab = F<KryptonRibbonTab>("TabQuickSettings");
+                    F<Krypton.Docking.KryptonDockableNavigator>("tabQuickScanSettings").SelectedPage = F<Krypton.Navigator.KryptonPage>("pagOutput");
+                    F<KryptonButton>("btnSavePath").PerformClick();
+                });
+                Assert.Single(Shown());
             }
             finally
             {

@@ -360,6 +360,18 @@ namespace PridaLio.Tests
             Click("chkQuickScanAuto");
             Assert.Equal("Stop Auto Scan", AutoScanMenu());
 
+            // A suspend stops it and the resume after it starts it again, the next suspend too.
+            Action suspend = () => App.Run(() => typeof(Main).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Main.objMain,
+                new object[] { Message.Create(Main.objMain.Handle, 0x0218, new IntPtr(4), IntPtr.Zero) }));
+            suspend();
+            Assert.Equal("Resume Auto Scan", AutoScanMenu());
+            App.Run(() => typeof(Main).GetMethod("OnPowerModeChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Main.objMain,
+                new object[] { null, new Microsoft.Win32.PowerModeChangedEventArgs(Microsoft.Win32.PowerModes.Resume) }));
+            Assert.Equal("Stop Auto Scan", AutoScanMenu());
+            suspend();
+            Assert.Equal("Resume Auto Scan", AutoScanMenu());
+            Click("chkQuickScanAuto");
+
             // A source that goes away ends it; starting again is refused while it stays away.
             Directory.Delete(Path.Combine(m_Scanner, "Alpha"), true);
             Assert.True(App.WaitFor(() => Messages().Length == 2));

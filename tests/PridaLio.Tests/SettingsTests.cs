@@ -62,8 +62,12 @@ namespace PridaLio.Tests
                 });
                 decimal deskew = 0;
                 bool skip = false;
+                string customFolder = Path.Combine(Path.GetTempPath(), "custom" + Guid.NewGuid().ToString("N")), shownFolder = null;
+                Directory.CreateDirectory(customFolder);
+                App.Run(() => S.SetPridaLioCustomSettingsFileLocation(customFolder));
                 Settings(main, s =>
                 {
+                    shownFolder = F<KryptonTextBox>(s, "txtCustomSettingsPath").Text;
                     deskew = F<KryptonNumericUpDown>(s, "spnDeskewAngle").Value;
                     skip = F<KryptonCheckBox>(s, "chkSkipTwainCheck").Checked;
                     F<KryptonCheckBox>(s, "chkShowImage").Checked = true;
@@ -77,8 +81,15 @@ namespace PridaLio.Tests
                     F<KryptonCheckBox>(s, "kryptonChkBoxFuncKeys").Checked = true;
                     return "btnOK";
                 });
+                App.Run(() =>
+                {
+                    Properties.Settings.Default.PridaLioCustomSettingsFileLocation = "";
+                    Properties.Settings.Default.Save();
+                });
+                Directory.Delete(customFolder);
                 Assert.Equal(20, deskew);
                 Assert.True(skip);
+                Assert.Equal(customFolder, shownFolder);
                 // Saved under the keys the scanning code reads.
                 Assert.True(App.Get(() => S.GetBoolCS("PREVIEW_FINAL_IMAGES")));
                 Assert.Equal(80, App.Get(() => S.GetIntCS("ROTATE_IMAGE_BY")));
@@ -99,10 +110,16 @@ namespace PridaLio.Tests
                 {
                     shown = F<KryptonCheckBox>(s, "chkShowImage").Checked;
                     F<KryptonCheckBox>(s, "chkShowImage").Checked = false;
+                    F<KryptonCheckBox>(s, "chkAllowWriteRestrictedDirectories").Checked ^= true;
                     return "btnCancel";
                 });
                 Assert.True(shown);
                 Assert.True(App.Get(() => S.GetBoolCS(PridaLioConstants.LBL_SHOW_IMAGE_WINDOW)));
+                Assert.False(App.Get(() => S.GetBoolCS(PridaLioConstants.ALLOW_SERVICE_TO_WRITE)));
+
+                // A list of one item comes back as that list.
+                App.Run(() => S.SetMixedCS(Helper.GetString(17696), new System.Collections.Generic.List<string> { "120" }));
+                Assert.Equal(new[] { "120" }, App.Get(() => (System.Collections.Generic.List<string>)S.GetMixedCS(Helper.GetString(17696))));
 
                 // A local document log without its path is refused with a message, and nothing is saved.
                 Settings(main, s =>

@@ -437,10 +437,11 @@ namespace PridaLio.PridaLioCS
             Object obj = null;
             try
             {
-                // Stored format is values joined by "|". Two parts are read as a position or size;
-                // more than two as a list. One part always gives null.
+                // Stored format is values joined by "|". Two parts under the window location or
+                // size name are read as a position or size; two or more otherwise as a list. One
+                // part always gives null.
                 string[] values = PridaLioSettingsOperations.ReadPridaLioSettingsForGivenKey(name).Split('|');
-                if (values.Length == 2)
+                if (values.Length == 2 && (name.Equals(PridaLioConstants.ScannerSettingsWindowLocation) || name.Equals(PridaLioConstants.ScannerSettingsWindowSize)))
                 {
                     if (name.Equals(PridaLioConstants.ScannerSettingsWindowLocation))
                     {
@@ -454,11 +455,11 @@ namespace PridaLio.PridaLioCS
                         obj = new Size(Convert.ToInt16(values[0]), Convert.ToInt16(values[1]));
                     }
                 }
-                else if (values.Length > 2)
+                else if (values.Length > 1)
                 {
                     // A list is written with a trailing "|", so ["a","b"] is stored as "a|b|" and
-                    // splits into "a","b","". The empty items are dropped here. A one-item list,
-                    // "a|", splits into only two parts and therefore does not come back as a list.
+                    // splits into "a","b","". The empty items are dropped here; a one-item list,
+                    // "a|", comes back as that item.
                     obj = values.Where(item => !string.IsNullOrEmpty(item)).ToList();
                 }
             }
@@ -553,7 +554,8 @@ namespace PridaLio.PridaLioCS
                 // any notice to the caller.
                 if (!string.IsNullOrEmpty(folderPath) && Directory.Exists(folderPath))  
                 {
-                    SetStringCS(PridaLioConstants.PridaLioCustomSettingsFileLocation, folderPath);
+                    Settings.Default.PridaLioCustomSettingsFileLocation = folderPath;
+                    Settings.Default.Save();
                 }
             }
             catch (Exception ex)

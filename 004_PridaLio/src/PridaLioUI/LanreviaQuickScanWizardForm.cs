@@ -189,6 +189,7 @@ namespace PridaLio.PridaLioUI
             {
                 this.txtScanFileFolderAddress.Text = dlg.SelectedPath;
             }
+            dlg.Dispose();
         }
 
         /// <summary>
@@ -534,6 +535,8 @@ namespace PridaLio.PridaLioUI
             this.rbAutoCropYes.Checked = true;
             this.rbAutoCorrectNo.Checked = true;
             this.rbPrintScanNo.Checked = true;
+            this.rbBlankPageRemovalYes.Checked = true;
+            this.rbEnable.Checked = true;
             if (this.cmbPrinter.Items.Count > 0)
             {
                 this.cmbPrinter.Items.Clear();

@@ -1694,6 +1694,11 @@ namespace PridaLio.PridaLioUI
             0,
             0});
             resources.ApplyResources(this.lblRow, "lblRow");
+            this.spnManualRow.Maximum = new decimal(new int[] {
+            10,
+            0,
+            0,
+            0});
             this.spnManualRow.MaximumSize = new System.Drawing.Size(30, 0);
             this.spnManualRow.Minimum = new decimal(new int[] {
             1,

@@ -439,6 +439,7 @@ namespace PridaLio.PridaLioUI
                 case PowerModes.Resume:
                     if (m_blnRestoreAutoScan)
                     {
+                        m_blnRestoreAutoScan = false;
                         // This blocks the thread that raised the event for 20 seconds before auto
                         // scan is clicked back on.
                         Thread.Sleep(20000);    // wait for hardware to be ready

@@ -172,7 +172,7 @@ namespace PridaLio.PridaLioUI
         {
             // Before the tray submenu exists there is nothing to tick. This guard also stops the
             // SelectButton calls made during the first assembly from touching the menu.
-            if (!isSubMenuAdded) return;
+            if (!isSubMenuAdded || trayMenu == null) return;
             if (m_SelectedQuickScanButton != null)
             {
                 for (int i = 0; i < trayMenu.MenuItems[0].MenuItems.Count; i++)
@@ -536,6 +536,7 @@ namespace PridaLio.PridaLioUI
             }
             else if (MainRibbon.SelectedTab == TabDatabase)
             {
+                txtEula.Hide();
                 tblExplorer.Hide();
                 tabQuickScanSettings.Hide();
                 pnlDatabase.Show();
@@ -797,7 +798,8 @@ namespace PridaLio.PridaLioUI
                     // saved.
                     if (pagAthena.Enabled && rbAutomaticClass.Checked && cmbDocumentClass.SelectedIndex < 0 && chkEnable.Checked)
                     {
-                        MessageBox.Show(new Form { TopMost = true }, CommonResource.MSG_CHOOSE_DOCUMENT_CLASS);
+                        using (Form owner = new Form { TopMost = true })
+                            MessageBox.Show(owner, CommonResource.MSG_CHOOSE_DOCUMENT_CLASS);
                         tabQuickScanSettings.SelectedPage = pagAthena;
                         cmbDocumentClass.Focus();
                         return;

@@ -83,7 +83,7 @@ namespace PridaLio.PridaLioUI
         {
             FolderBrowserDialog openDlg = new FolderBrowserDialog();
 
-            if (m_SelectedQuickScanButton != null)
+            if (m_SelectedQuickSettingButton != null)
             {
                 if (m_SelectedQuickSettingButton.Setting.Path != null && m_SelectedQuickSettingButton.Setting.Path.Length > 0)
                 {

@@ -487,7 +487,7 @@ namespace PridaLio.PridaLioUI {
                     btn = chkManualEvery;
                   }
 
-                  if (!System.Text.RegularExpressions.Regex.Match(((Krypton.Ribbon.KryptonRibbonGroupTriple)(btn.Parent.Parent.Parent)).GroupText, ".*\\s-\\sNo\\sscanner").Success)
+                  if (System.Text.RegularExpressions.Regex.Match(((Krypton.Ribbon.KryptonRibbonGroupTriple)(btn.Parent.Parent.Parent)).GroupText, ".*\\s-\\sNo\\sscanner").Success)
                   {
                     btn.Enabled = false;
                   }

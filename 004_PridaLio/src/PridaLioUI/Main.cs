@@ -488,7 +488,7 @@ namespace PridaLio.PridaLioUI {
         #region Utility Functions
         /// <summary>
         /// Returns the bytes the file occupies on disk, rounded up to whole clusters, rather than
-        /// its logical length. Throws Win32Exception if the volume geometry cannot be read.
+        /// its logical length. Throws Win32Exception if the volume geometry or the size cannot be read.
         /// </summary>
         public static long GetFileSizeOnDisk(string file) {
             FileInfo info = new FileInfo(file);
@@ -504,9 +504,10 @@ namespace PridaLio.PridaLioUI {
             uint clusterSize = sectorsPerCluster * bytesPerSector;
             uint hosize;
             // GetCompressedFileSizeW gives the space the file really takes, which is less than its
-            // length for compressed or sparse files. Its return value is not checked here, so a
-            // failed call is read as a size.
+            // length for compressed or sparse files. A failed call returns 0xFFFFFFFF with a last
+            // error set.
             uint losize = NativeMethods.GetCompressedFileSizeW(file, out hosize);
+            if (losize == 0xFFFFFFFF && Marshal.GetLastWin32Error() != 0) throw new Win32Exception();
             long size;
             // The high and low 32-bit halves are joined into one 64-bit size; the cast to long
             // must come before the shift, or the high half would be lost.

@@ -165,7 +165,7 @@ namespace PridaLio.PridaLioUI
 		{
 			try
 			{
-				Regex emailRegex = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$");
+				Regex emailRegex = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
 				// Only spaces are trimmed; tabs or line breaks at either end make the match fail.
 				if (emailRegex.IsMatch(ctxt.Text.Trim(new char[] { ' ' })))
 				{
@@ -266,7 +266,7 @@ namespace PridaLio.PridaLioUI
 			try
 			{
 
-				Regex regex = new Regex(@"/^\d\-\d{3}\-\d{3}\-\d{4}$/gm");
+				Regex regex = new Regex(@"^\d\-\d{3}\-\d{3}\-\d{4}$");
 				if (regex.IsMatch(ctxt.Text.Trim(new char[] { ' ' })))
 				{
 					return true;
@@ -326,7 +326,7 @@ namespace PridaLio.PridaLioUI
 				else
 				{
 					txtFirstName.StateCommon.Back.Color1 = ColorTranslator.FromHtml("#FFFFFF");
-					txtLastName.PaletteMode = PaletteMode.Global;
+					txtFirstName.PaletteMode = PaletteMode.Global;
 				}
 				if (!IsValidName(txtLastName))
 				{
@@ -592,8 +592,8 @@ namespace PridaLio.PridaLioUI
 
 		/// <summary>
 		/// Index 0 is always the "(RU)" entry that PopulateCountryNames inserts, and it maps to the
-		/// first states array; index 21 is a position in the sorted region list and maps to the
-		/// second. Any other index leaves the state list empty, because it is cleared first.
+		/// first states array; Australia maps to the second. Any other country leaves the state
+		/// list empty, because it is cleared first.
 		/// </summary>
 		private void cmbCountryName_SelectedIndexChanged(object sender, EventArgs e)
 		{
@@ -610,7 +610,7 @@ namespace PridaLio.PridaLioUI
 						cmbState.Items.Add(countrywithstates[index][i]);
 					}
 				}
-				else if (cmbCountryName.SelectedIndex == 21)
+				else if ((string)cmbCountryName.SelectedItem == "Australia")
 				{
 					index = 1;
 					for (int i = 0; i < countrywithstates[index].Length; i++)

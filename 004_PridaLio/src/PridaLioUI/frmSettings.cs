@@ -20,6 +20,7 @@ namespace PridaLio.PridaLioUI
         public const int GRP_SETTINGS = 2;
         private Main frmMain;
         private bool initializing;
+        private bool writeRestrictedFoldersStored;
         /// <summary>
         /// Holds the most recently constructed dialog. Each new instance replaces it.
         /// </summary>
@@ -330,6 +331,7 @@ namespace PridaLio.PridaLioUI
         }
         private void btnCancel_Click(object sender, EventArgs e)
         {
+            PridaLioSettingsUtility.SetBoolCS(PridaLioConstants.LBL_WRITE_RESTRICTED_FOLDERS, writeRestrictedFoldersStored);
             this.DialogResult = DialogResult.Cancel;
             this.Close();
         }
@@ -356,6 +358,7 @@ namespace PridaLio.PridaLioUI
                     }
                     else
                     {
+                        frmMain.GetScanner().CloseSource();
                         MessageBox.Show(ResourceManager.GetString("ScannerOffline"));
                     }
                 }
@@ -390,6 +393,7 @@ namespace PridaLio.PridaLioUI
             spnPauseScanInSecond.Value = (decimal)PridaLioSettingsUtility.GetIntCS(PridaLioConstants.LBL_SCAN_PAUSE_AT_INTERVAL_TIME);
             // A stored false is not shown as is. The box falls back to GlobalFunctions.IsAthena,
             // so it starts checked for that mode until true is saved.
+            writeRestrictedFoldersStored = PridaLioSettingsUtility.GetBoolCS(PridaLioConstants.LBL_WRITE_RESTRICTED_FOLDERS);
             if (!PridaLioSettingsUtility.GetBoolCS(PridaLioConstants.LBL_WRITE_RESTRICTED_FOLDERS))
             {
                 chkAllowWriteRestrictedDirectories.Checked = GlobalFunctions.IsAthena;
@@ -476,11 +480,11 @@ namespace PridaLio.PridaLioUI
 
         private void chkAllowWriteRestrictedDirectories_CheckedChanged(object sender, EventArgs e)
         {
-            // Persists true on any user toggle, checking or unchecking. btnOK_Click later writes
-            // the box's actual state.
+            // Persists the box's state on any user toggle. btnOK_Click writes it again, and
+            // btnCancel_Click puts back the stored one.
             if (!initializing)
             {
-                PridaLioSettingsUtility.SetBoolCS(PridaLioConstants.LBL_WRITE_RESTRICTED_FOLDERS, true);
+                PridaLioSettingsUtility.SetBoolCS(PridaLioConstants.LBL_WRITE_RESTRICTED_FOLDERS, chkAllowWriteRestrictedDirectories.Checked);
             }
         }
 
@@ -500,6 +504,7 @@ namespace PridaLio.PridaLioUI
                     }
                     else
                     {
+                        frmMain.GetScanner().CloseSource();
                         MessageBox.Show(ResourceManager.GetString("ScannerOffline"));
                     }
                 }
@@ -520,10 +525,9 @@ namespace PridaLio.PridaLioUI
                 FolderBrowserDialog fld = new FolderBrowserDialog();
                 fld.ShowNewFolderButton = true;
                 fld.Description = "Select the database and settings folder.";
-                fld.ShowDialog();
-                // ShowDialog's result is not checked. A cancelled picker gives an empty
-                // SelectedPath, which leaves just the folder ending in the box.
-                txtDatabasePath.Text = fld.SelectedPath + PridaLioConstants.CS_FOLDER_PATH_ENDING;
+                // Only a confirmed choice changes the path. Cancelling keeps the previous text.
+                if (fld.ShowDialog() == DialogResult.OK)
+                    txtDatabasePath.Text = fld.SelectedPath + PridaLioConstants.CS_FOLDER_PATH_ENDING;
 
                 txtDatabasePath.ReadOnly = true;
             }
@@ -561,10 +565,9 @@ namespace PridaLio.PridaLioUI
                 FolderBrowserDialog fld = new FolderBrowserDialog();
                 fld.ShowNewFolderButton = true;
                 fld.Description = "Select the custom settings folder.";
-                fld.ShowDialog();
-                // As in btnChangeDbPath_Click, the result is not checked, so a cancelled picker
-                // writes just the folder ending.
-                txtCustomSettingsPath.Text = fld.SelectedPath + PridaLioConstants.CS_FOLDER_PATH_ENDING;
+                // As in btnChangeDbPath_Click, only a confirmed choice changes the path.
+                if (fld.ShowDialog() == DialogResult.OK)
+                    txtCustomSettingsPath.Text = fld.SelectedPath + PridaLioConstants.CS_FOLDER_PATH_ENDING;
                 txtCustomSettingsPath.ReadOnly = true;
             }
         }
@@ -625,6 +628,7 @@ namespace PridaLio.PridaLioUI
                     }
                     else
                     {
+                        frmMain.GetScanner().CloseSource();
                         MessageBox.Show(ResourceManager.GetString("ScannerOffline"));
                     }
                 }
