@@ -24,10 +24,11 @@ namespace Dynarithmic
     /// at the DPI set) to the DPI set, and made colour (24 bpp), grey (8 bpp) or black and white
     /// (1 bpp) as the pixel type says. It is handed over as an HBITMAP from Bitmap.GetHbitmap (on
     /// Mono a libgdiplus image, freed with GdipDisposeImage); DTWAIN_ConvertDIBToBitmap hands on a
-    /// copy of it, and DTWAIN_DestroyAcquisitionArray frees the images when asked. The manufacturer is "Stand-in". Paper
-    /// size, duplex, deskew, border detection, rotation, blank-page detection and custom
-    /// capabilities are unsupported: their setters and queries return 0. There is no driver
-    /// dialog, so DTWAIN_ShowUIOnly returns 0 and a UI asked for with an acquisition is not shown.
+    /// copy of it, and DTWAIN_DestroyAcquisitionArray frees the images when asked. The
+    /// manufacturer is "Stand-in". Paper size, duplex, deskew, border detection, rotation,
+    /// blank-page detection and custom capabilities are unsupported: their setters and queries
+    /// return 0. There is no driver dialog, so DTWAIN_ShowUIOnly returns 0 and a UI asked for
+    /// with an acquisition is not shown.
     /// </summary>
     public static class TwainAPI
     {

@@ -110,8 +110,16 @@ namespace PridaLio.Tests
 
         private static void HotKey(Keys key)
         {
+            Send(0x0312, IntPtr.Zero, new IntPtr((int)key << 16));
+        }
+
+        /// <summary>
+        /// Hands a window message to the main window's WndProc, on the UI thread.
+        /// </summary>
+        internal static void Send(int msg, IntPtr wParam, IntPtr lParam)
+        {
             App.Run(() => typeof(Main).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Main.objMain,
-                new object[] { Message.Create(Main.objMain.Handle, 0x0312, IntPtr.Zero, new IntPtr((int)key << 16)) }));
+                new object[] { Message.Create(Main.objMain.Handle, msg, wParam, lParam) }));
         }
 
         private static string Checked()

@@ -361,8 +361,7 @@ namespace PridaLio.Tests
             Assert.Equal("Stop Auto Scan", AutoScanMenu());
 
             // A suspend stops it and the resume after it starts it again, the next suspend too.
-            Action suspend = () => App.Run(() => typeof(Main).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Main.objMain,
-                new object[] { Message.Create(Main.objMain.Handle, 0x0218, new IntPtr(4), IntPtr.Zero) }));
+            Action suspend = () => PresetTests.Send(0x0218, new IntPtr(4), IntPtr.Zero);
             suspend();
             Assert.Equal("Resume Auto Scan", AutoScanMenu());
             App.Run(() => typeof(Main).GetMethod("OnPowerModeChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Main.objMain,

@@ -394,13 +394,13 @@ namespace PridaLio.PridaLioUI
             // A stored false is not shown as is. The box falls back to GlobalFunctions.IsAthena,
             // so it starts checked for that mode until true is saved.
             writeRestrictedFoldersStored = PridaLioSettingsUtility.GetBoolCS(PridaLioConstants.LBL_WRITE_RESTRICTED_FOLDERS);
-            if (!PridaLioSettingsUtility.GetBoolCS(PridaLioConstants.LBL_WRITE_RESTRICTED_FOLDERS))
+            if (!writeRestrictedFoldersStored)
             {
                 chkAllowWriteRestrictedDirectories.Checked = GlobalFunctions.IsAthena;
             }
             else
             {
-                chkAllowWriteRestrictedDirectories.Checked = PridaLioSettingsUtility.GetBoolCS(PridaLioConstants.LBL_WRITE_RESTRICTED_FOLDERS);
+                chkAllowWriteRestrictedDirectories.Checked = writeRestrictedFoldersStored;
             }
 
             if (!string.IsNullOrEmpty(PridaLioSettingsUtility.GetStringCS(PridaLioConstants.LBL_FTP_HOST)))
