@@ -86,23 +86,19 @@ namespace ElnoDex
             int nRetVal;
             try
             {
-                SetFileName(DbFileName);
                 nRetVal = DB_FOUND_NOT_CORRUPT_AND_FOUND;
-                bool bDirectoryPresent = Directory.Exists(GetDatabaseDirectory());
-                if (!bDirectoryPresent)
+                if (!Directory.Exists(GetDatabaseDirectory()))
                     Directory.CreateDirectory(GetDatabaseDirectory());
 
-                string strDb = GetDatabaseConnectionString();
                 string strDbPath = GetDatabasePath();
                 if (!File.Exists(strDbPath))
                     nRetVal = DB_NOT_FOUND;
                 if (nRetVal == DB_NOT_FOUND)
                 {
-                    string str = Constants.DATA_SOURCE + strDbPath;
                     // ReadWriteCreate makes SQLite create the file when it opens it.
-                    SqliteConnectionStringBuilder sqliteConnectionStr = new SqliteConnectionStringBuilder(str) { Mode = SqliteOpenMode.ReadWriteCreate };
-                    string strStock = sqliteConnectionStr.ToString();
-                    using (SqliteConnection databaseConnection = new SqliteConnection(strStock))
+                    SqliteConnectionStringBuilder sqliteConnectionStr = new SqliteConnectionStringBuilder(Constants.DATA_SOURCE + strDbPath) { Mode = SqliteOpenMode.ReadWriteCreate };
+                    string strConnection = sqliteConnectionStr.ToString();
+                    using (SqliteConnection databaseConnection = new SqliteConnection(strConnection))
                     {
                         // Registers the native SQLite provider for SQLitePCLRaw. It must run
                         // before the first Open, or the connection cannot load the engine.
@@ -111,8 +107,8 @@ namespace ElnoDex
                         // file. The table creators then connect to it separately.
                         databaseConnection.Open();
                         databaseConnection.Close();
-                        CreateQuickScansTable(strStock);
-                        CreateSettingsTable(strStock);
+                        CreateQuickScansTable(strConnection);
+                        CreateSettingsTable(strConnection);
                     }
                 }
 
@@ -132,8 +128,7 @@ namespace ElnoDex
         /// </summary>
         public static string GetXML()
         {   
-            string strUser = Environment.UserName;
-            string strRetVal = GetUserXML(strUser);
+            string strRetVal = GetUserXML(Environment.UserName);
             if (strRetVal != null && strRetVal.Length == 0)
             {
                 strRetVal = GetUserXML(Constants.PUBLIC_USER);
@@ -171,8 +166,7 @@ namespace ElnoDex
         {
             if (isLocal)
             {
-                string strUser = Environment.UserName;
-                MySetXML(xml, strUser);
+                MySetXML(xml, Environment.UserName);
             }
             else
             {
@@ -266,8 +260,7 @@ namespace ElnoDex
                 {
                     using SqliteConnection sqliteConnection = new SqliteConnection(GetDatabaseConnectionString());
 
-                    string strQuery = Constants.GET_QS_XML_QUERY1;
-                    SqliteCommand cmd = new SqliteCommand(strQuery, sqliteConnection);
+                    SqliteCommand cmd = new SqliteCommand(Constants.GET_QS_XML_QUERY1, sqliteConnection);
                     cmd.Parameters.AddWithValue(Constants.AT_PATH, path);
                     sqliteConnection.Open();
                     using SqliteDataReader dr = cmd.ExecuteReader();
@@ -301,14 +294,13 @@ namespace ElnoDex
             {
                 using SqliteConnection sqliteConnection = new SqliteConnection(GetDatabaseConnectionString());
 
-                string strQuery = Constants.GET_QS_XML_QUERY3;
-                SqliteCommand cmd = new SqliteCommand(strQuery, sqliteConnection);
+                SqliteCommand cmd = new SqliteCommand(Constants.GET_QS_XML_QUERY3, sqliteConnection);
                 sqliteConnection.Open();
                 using SqliteDataReader dr = cmd.ExecuteReader();
                 dtbl.Load(dr);
                 for (int i = 0; i < dtbl.Rows.Count; i++)
                 {
-                    string strPath = (string)dtbl.Rows[i]["path"];
+                    string strPath = (string)dtbl.Rows[i][Constants.PATH];
                     if (strPath.Length > 0)
                     {
                         bool found = false;
@@ -325,7 +317,6 @@ namespace ElnoDex
             }
             catch (Exception se)
             {
-                string msg = (se.Message);
             }
             return;
         }
@@ -342,8 +333,7 @@ namespace ElnoDex
                     
                     using(SqliteConnection databaseConnection = new SqliteConnection(GetDatabaseConnectionString()))
                     {
-                        string strQuery = Constants.DELETE_QS_QUERY;
-                        using(SqliteCommand databaseCommand = new SqliteCommand(strQuery, databaseConnection))
+                        using(SqliteCommand databaseCommand = new SqliteCommand(Constants.DELETE_QS_QUERY, databaseConnection))
                         {
                             databaseCommand.Parameters.AddWithValue(Constants.AT_PATH, path);
                             if (databaseConnection.State == ConnectionState.Closed) databaseConnection.Open();
@@ -367,9 +357,8 @@ namespace ElnoDex
         /// </summary>
         public static bool IsUserInDatabase()
         {
-            bool bIsUserInDatabase = false;
             string strUser = Environment.UserName;
-            bIsUserInDatabase = MyIsUserInDatabase(strUser);
+            bool bIsUserInDatabase = MyIsUserInDatabase(strUser);
 
             // create user if not found
             if (!bIsUserInDatabase && DbFileName.Contains(Constants.PRIDALIO))
@@ -408,8 +397,7 @@ namespace ElnoDex
                 {
                     using SqliteConnection sqliteConnection = new SqliteConnection(GetDatabaseConnectionString());
 
-                    string strQuery = Constants.GET_USER_XML_QUERY1;
-                    SqliteCommand cmd = new SqliteCommand(strQuery, sqliteConnection);
+                    SqliteCommand cmd = new SqliteCommand(Constants.GET_USER_XML_QUERY1, sqliteConnection);
                     cmd.Parameters.AddWithValue(Constants.AT_USERNAME, strUser);
                     sqliteConnection.Open();
                     using SqliteDataReader dr = cmd.ExecuteReader();
@@ -441,17 +429,13 @@ namespace ElnoDex
                 {
                     using (SqliteConnection databaseConnection = new SqliteConnection(GetDatabaseConnectionString()))
                     {
-                        using (SqliteCommand databaseCommand = new SqliteCommand())
-                        {
-                            string strQuery = Constants.UPDATE_SETTINGS_QUERY;
-                            SqliteCommand cmd = new SqliteCommand(strQuery, databaseConnection);
-                            cmd.Parameters.AddWithValue(Constants.AT_XML, xml);
-                            cmd.Parameters.AddWithValue(Constants.AT_USERNAME, strUser);
-                            databaseConnection.Open();
-                            cmd.ExecuteNonQuery();
+                        SqliteCommand cmd = new SqliteCommand(Constants.UPDATE_SETTINGS_QUERY, databaseConnection);
+                        cmd.Parameters.AddWithValue(Constants.AT_XML, xml);
+                        cmd.Parameters.AddWithValue(Constants.AT_USERNAME, strUser);
+                        databaseConnection.Open();
+                        cmd.ExecuteNonQuery();
 
-                            databaseConnection.Close();
-                        }
+                        databaseConnection.Close();
                     }
                 }
             }
@@ -511,22 +495,17 @@ namespace ElnoDex
                 if (xml == null || path == null || xml.Length == 0 || path.Length == 0) return;
                 if (path.Length > 0)
                 {
-                    string test = GetQs(path);
                     // UPDATE alone cannot create a row. A missing path is therefore inserted first
                     // so the update that follows has a row to change.
-                    if (test.Length == 0) CreateQsInDatabase(path);
+                    if (GetQs(path).Length == 0) CreateQsInDatabase(path);
                     using (SqliteConnection databaseConnection = new SqliteConnection(GetDatabaseConnectionString()))
                     {
-                        using (SqliteCommand databaseCommand = new SqliteCommand())
-                        {
-                            string strQuery = Constants.UPDATE_QS_QUERY;
-                            SqliteCommand cmd = new SqliteCommand(strQuery, databaseConnection);
-                            cmd.Parameters.AddWithValue(Constants.AT_XML, xml);
-                            cmd.Parameters.AddWithValue(Constants.AT_PATH, path);
-                            databaseConnection.Open();
-                            cmd.ExecuteNonQuery();
-                            databaseConnection.Close();
-                        }
+                        SqliteCommand cmd = new SqliteCommand(Constants.UPDATE_QS_QUERY, databaseConnection);
+                        cmd.Parameters.AddWithValue(Constants.AT_XML, xml);
+                        cmd.Parameters.AddWithValue(Constants.AT_PATH, path);
+                        databaseConnection.Open();
+                        cmd.ExecuteNonQuery();
+                        databaseConnection.Close();
                     }
                 }
             }
@@ -549,8 +528,7 @@ namespace ElnoDex
                 {
                     using SqliteConnection sqliteConnection = new SqliteConnection(GetDatabaseConnectionString());
 
-                    string strQuery = Constants.GET_USER_XML_QUERY1;
-                    SqliteCommand cmd = new SqliteCommand(strQuery, sqliteConnection);
+                    SqliteCommand cmd = new SqliteCommand(Constants.GET_USER_XML_QUERY1, sqliteConnection);
                     cmd.Parameters.AddWithValue(Constants.AT_USERNAME, strUser);
                     sqliteConnection.Open();
                     using SqliteDataReader dr = cmd.ExecuteReader();
@@ -589,7 +567,7 @@ namespace ElnoDex
 
             while (File.Exists(newFullPath))
             {
-                string tempFileName = string.Format("{0}({1})", fileNameOnly, count++);
+                string tempFileName = string.Format(Constants.RENAME_FILE_STRING_FORMAT, fileNameOnly, count++);
                 newFullPath = Path.Combine(path, tempFileName + extension);
             }
 
@@ -606,7 +584,7 @@ namespace ElnoDex
             // CommonApplicationData is shared by all users of the machine, so every account reads
             // and writes the same file.
             string strAppData = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData);
-            return Path.GetFullPath(strAppData + Constants.LANREVIA_TECHNOLOGY_DIRECTORY + "\\" + DbFileName);
+            return Path.GetFullPath(strAppData + Constants.LANREVIA_TECHNOLOGY_DIRECTORY + Constants.BACKSLASH + DbFileName);
         }
 
         private static string GetDatabaseDirectory()
@@ -617,8 +595,7 @@ namespace ElnoDex
 
         private static string GetDatabaseConnectionString()
         {
-            string strRetVal = "Data Source = " + GetDatabasePath();
-            return strRetVal;
+            return Constants.DATA_SOURCE + GetDatabasePath();
         }
 
         /// <summary>
@@ -635,8 +612,7 @@ namespace ElnoDex
                 using (SqliteCommand databaseCommand = new SqliteCommand())
                 {
                     databaseCommand.Connection = databaseConnection;
-                    string exists = "SELECT COUNT(name) FROM sqlite_master WHERE type='table' AND name=@name;";
-                    databaseCommand.CommandText = exists;
+                    databaseCommand.CommandText = "SELECT COUNT(name) FROM sqlite_master WHERE type='table' AND name=@name;";
                     databaseCommand.Parameters.AddWithValue("@name", tableName);
                     int count = Convert.ToInt32(databaseCommand.ExecuteScalar());
                     databaseConnection.Close();
