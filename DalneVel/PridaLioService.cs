@@ -31,7 +31,7 @@ namespace DalneVel
         {
             try
             {
-                return "Hello from " + System.Net.Dns.GetHostName().ToString();
+                return "Hello from " + System.Net.Dns.GetHostName();
             }
             catch (Exception ex)
             {
