@@ -77,7 +77,7 @@ namespace PritaTra
         /// <summary>
         /// The hidden preset that remembers the manual scan settings carries the reserved name.
         /// </summary>
-        public bool IsCustom { get { return Name == dg3ypDAonQcOidMs0w.WP6RZJql8gZrNhVA9v.L3hoFlcqP6(38010); } }
+        public bool IsCustom { get { return Name == PridaLio.Helper.GetString(38010); } }
 
         public const int PAGE_SINGLE = 0;
         public const int PAGE_MULTI = 1;

@@ -19,7 +19,7 @@ using Microsoft.Win32;
 using System.Linq;
 using System.IO;
 using System.Text;
-using static dg3ypDAonQcOidMs0w.WP6RZJql8gZrNhVA9v;
+using static PridaLio.Helper;
 
 namespace PridaLio.PridaLioUI
 {
@@ -77,7 +77,7 @@ namespace PridaLio.PridaLioUI
             {
                 // A setting with the reserved manual-scan name gets no ribbon button. Its values
                 // fill the manual-scan controls instead, and it is kept as m_ManualSettings.
-                if (m_Settings[i].Name != L3hoFlcqP6(38010))
+                if (m_Settings[i].Name != GetString(38010))
                 {
                     LanreviaSettingButton button = new LanreviaSettingButton();
                     KryptonRibbonGroupTriple triple;
@@ -282,8 +282,8 @@ namespace PridaLio.PridaLioUI
             {
                 QuickScanSettings setting;
                 setting = new QuickScanSettings();
-                setting.GroupName = L3hoFlcqP6(38010);
-                setting.Name = L3hoFlcqP6(38010);
+                setting.GroupName = GetString(38010);
+                setting.Name = GetString(38010);
                 m_Settings.Add(setting);
                 loadManualSettings(setting);
             }
@@ -321,10 +321,10 @@ namespace PridaLio.PridaLioUI
             setting.ColorSizeOption = chkColourSizeOption.Checked;
             setting.FileExtension = cmbManualFileFormat.SelectedIndex;
             setting.FileType = cmbManualFileNaming.SelectedIndex;
-            setting.GroupName = L3hoFlcqP6(38010);
+            setting.GroupName = GetString(38010);
             setting.ImageName = txtManualFilename.Text;
             setting.Layout = cmbManualPaperSize.SelectedIndex;
-            setting.Name = L3hoFlcqP6(38010);
+            setting.Name = GetString(38010);
             setting.PageLayout = cmbManualPageLayout.SelectedIndex;
             setting.Rows = Convert.ToInt32(spnManualRow.Value);
             setting.Source = cmbManualSources.Text;
@@ -492,7 +492,7 @@ namespace PridaLio.PridaLioUI
                         {
                             // An empty stored path falls back to a default location. A null path
                             // on the manual tab shows nothing new.
-                            ShowBrowserPath(L3hoFlcqP6(37958));
+                            ShowBrowserPath(GetString(37958));
                         }
                     }
                 }
@@ -513,17 +513,17 @@ namespace PridaLio.PridaLioUI
                             }
                             else
                             {
-                                ShowBrowserPath(L3hoFlcqP6(37958));
+                                ShowBrowserPath(GetString(37958));
                             }
                         }
                         else
                         {
-                            ShowBrowserPath(L3hoFlcqP6(37958));
+                            ShowBrowserPath(GetString(37958));
                         }
                     }
                     else
                     {
-                        ShowBrowserPath(L3hoFlcqP6(37958));
+                        ShowBrowserPath(GetString(37958));
                     }
                 }
             }
@@ -603,19 +603,19 @@ namespace PridaLio.PridaLioUI
         }
         private void pctLanreviaSales_Click(object sender, EventArgs e)
         {
-            GlobalFunctions.OpenLink(L3hoFlcqP6(38026));
+            GlobalFunctions.OpenLink(GetString(38026));
         }
         private void TabQuickScan_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
         }
         private void btnSupport_Click(object sender, EventArgs e)
         {
-            GlobalFunctions.OpenLink(L3hoFlcqP6(38056));
+            GlobalFunctions.OpenLink(GetString(38056));
         }
 
         private void btnNewFeature_Click(object sender, EventArgs e)
         {
-            GlobalFunctions.OpenLink(L3hoFlcqP6(38112));
+            GlobalFunctions.OpenLink(GetString(38112));
         }
 
         #endregion
@@ -629,7 +629,7 @@ namespace PridaLio.PridaLioUI
             {
                 // Every stored value is written inside one try block. If any write fails, the
                 // values after it are not saved and the error is only logged.
-                PridaLioSettingsUtility.SetMixedCS(L3hoFlcqP6(15112), Location);
+                PridaLioSettingsUtility.SetMixedCS(GetString(15112), Location);
 
                 List<string> gridSet;
                 gridSet = new List<string>();
@@ -640,7 +640,7 @@ namespace PridaLio.PridaLioUI
                 {
                     gridSet.Add(dgvProBarcode.Columns[i].Width.ToString());
                 }
-                PridaLioSettingsUtility.SetMixedCS(L3hoFlcqP6(17696), gridSet);
+                PridaLioSettingsUtility.SetMixedCS(GetString(17696), gridSet);
 
                 Size sz;
                 sz = Size;
@@ -654,17 +654,17 @@ namespace PridaLio.PridaLioUI
                 {
                     sz.Height = 480;
                 }
-                PridaLioSettingsUtility.SetMixedCS(L3hoFlcqP6(15134), sz);
-                PridaLioSettingsUtility.SetStringCS(L3hoFlcqP6(15326), WindowState.ToString());
+                PridaLioSettingsUtility.SetMixedCS(GetString(15134), sz);
+                PridaLioSettingsUtility.SetStringCS(GetString(15326), WindowState.ToString());
 
-                PridaLioSettingsUtility.SetBoolCS(L3hoFlcqP6(15174), chkQuickScanKiosk.Checked);
-                PridaLioSettingsUtility.SetIntCS(L3hoFlcqP6(15148), WorkspaceContainer.SplitterDistance);
+                PridaLioSettingsUtility.SetBoolCS(GetString(15174), chkQuickScanKiosk.Checked);
+                PridaLioSettingsUtility.SetIntCS(GetString(15148), WorkspaceContainer.SplitterDistance);
 
-                PridaLioSettingsUtility.SetStringCS(L3hoFlcqP6(14984), cmbManualSources.Text);
-                PridaLioSettingsUtility.SetStringCS(L3hoFlcqP6(15302), cmbQuickScanSources.Text);
+                PridaLioSettingsUtility.SetStringCS(GetString(14984), cmbManualSources.Text);
+                PridaLioSettingsUtility.SetStringCS(GetString(15302), cmbQuickScanSources.Text);
 
-                PridaLioSettingsUtility.SetBoolCS(L3hoFlcqP6(15064), chkManualEvery.Checked);
-                PridaLioSettingsUtility.SetStringCS(L3hoFlcqP6(38164), cmbQuickScanSources.Text);
+                PridaLioSettingsUtility.SetBoolCS(GetString(15064), chkManualEvery.Checked);
+                PridaLioSettingsUtility.SetStringCS(GetString(38164), cmbQuickScanSources.Text);
             }
             catch (Exception e)
             {

@@ -4,7 +4,7 @@ namespace PrireNia.Properties
 {
     internal static class StringTable
     {
-        public static string L3hoFlcqP6(int id)
+        public static string GetString(int id)
         {
             return PridaLio.Helper.GetString(id);
         }
