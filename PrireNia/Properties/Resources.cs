@@ -23,7 +23,7 @@ internal class Resources
 		{
 			if (resourceMan == null)
 			{
-				ResourceManager resourceManager = (resourceMan = new ResourceManager("PrireNia.Properties.Resources", typeof(Resources).Assembly));
+				resourceMan = new ResourceManager("PrireNia.Properties.Resources", typeof(Resources).Assembly);
 			}
 			return resourceMan;
 		}
