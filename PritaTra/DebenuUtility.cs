@@ -207,11 +207,11 @@ namespace PritaTra
             if (pdfLibrary.LibraryLoaded())
             {
                 pdfLibrary.UnlockKey(PdfTask.DebenuPDFLibraryUnlockKey);
-                var intDocumentId = pdfLibrary.AnalyseFile(strFileName, string.Empty);
+                var intAnalysisId = pdfLibrary.AnalyseFile(strFileName, string.Empty);
 
                 // An empty first analysis entry is reported as password protected, so true means
                 // empty info, not the reverse.
-                return string.IsNullOrEmpty(pdfLibrary.GetAnalysisInfo(intDocumentId, 0));
+                return string.IsNullOrEmpty(pdfLibrary.GetAnalysisInfo(intAnalysisId, 0));
             }
 
             // False here also covers the library failing to load, not only an unprotected file.
