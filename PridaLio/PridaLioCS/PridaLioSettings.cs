@@ -21,8 +21,8 @@ namespace PridaLio.PridaLioCS
         public static void CreatePridaLioSettings()
         {
             XmlDocument xmldoc = new XmlDocument();
-            XmlDeclaration xnldec = xmldoc.CreateXmlDeclaration(Localize.VersionInfo, null, null);
-            xmldoc.AppendChild(xnldec);
+            XmlDeclaration declaration = xmldoc.CreateXmlDeclaration(Localize.VersionInfo, null, null);
+            xmldoc.AppendChild(declaration);
             XmlElement root = xmldoc.CreateElement(Localize.PridaLioSettingKeyRoot);
             xmldoc.AppendChild(root);
             // This fills dicConfigSettings with the default keys and values, so it must run before
