@@ -110,7 +110,7 @@ namespace PridaLio.PridaLioCS
         /// <returns>Node value in string.</returns>
         public static string ReadPridaLioSettingsForGivenKey(string nodeName)
         {
-            string key = string.Empty;
+            string value = string.Empty;
             try
             {
                 // An empty dictionary means defaults were never loaded. They are loaded here so
@@ -138,14 +138,14 @@ namespace PridaLio.PridaLioCS
                 XElement xElementObj = xDoc.Descendants().FirstOrDefault(m => m.Name == nodeName);
                 if (xElementObj != null)
                 {
-                    key = xElementObj.Value;
+                    value = xElementObj.Value;
                 }
                 else
                 {
                     // Falls back to the default from the dictionary when the stored document lacks
                     // the key. A key unknown to both throws KeyNotFoundException, which is logged,
                     // and an empty string is returned.
-                    key = dicConfigSettings[nodeName];
+                    value = dicConfigSettings[nodeName];
                 }
             }
             catch (Exception ex)
@@ -154,7 +154,7 @@ namespace PridaLio.PridaLioCS
             }
             // Parse or load failures are logged, not thrown, so callers cannot tell a failure
             // apart from an empty stored value.
-            return key;
+            return value;
         }
 
         /// <summary>
