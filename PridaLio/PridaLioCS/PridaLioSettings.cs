@@ -37,7 +37,7 @@ namespace PridaLio.PridaLioCS
             // The relative-path flag is read back through the settings store while the new
             // document is being saved. On a first run, that read falls back to the default that
             // was just set up.
-            ElnoDex.CustomSettings.SetXML(xmldoc.OuterXml.ToString(), PridaLioSettingsUtility.GetBoolCS(PridaLioConstants.UseRelativePath));
+            ElnoDex.CustomSettings.SetXML(xmldoc.OuterXml, PridaLioSettingsUtility.GetBoolCS(PridaLioConstants.UseRelativePath));
         }        
 
         /// <summary>
