@@ -77,11 +77,9 @@ namespace PridaLio
             if (string.IsNullOrEmpty(iniDataString))
                 return;
 
-            string[] data = null;
-
             // The line is split into at most two parts, so a value may itself contain '='. For
             // example "a=b=c" gives key "a" and value "b=c".
-            data = iniDataString.Split(new[] { '=' }, 2);
+            string[] data = iniDataString.Split(new[] { '=' }, 2);
 
             SectionPair sectionPair;
             string value = String.Empty;
