@@ -65,7 +65,7 @@ namespace OffLine.Installer
                 if (filePath.Length > 0)
                 {
                     String subcommand = "/file=\"" + filePath + "\"";
-                    Process p = System.Diagnostics.Process.Start(Assembly.GetExecutingAssembly().Location, subcommand);
+                    System.Diagnostics.Process.Start(Assembly.GetExecutingAssembly().Location, subcommand);
                     try
                     {
                         // The file is deleted after the launch so the next commit does not reopen
@@ -95,14 +95,12 @@ namespace OffLine.Installer
             base.OnBeforeUninstall(savedState);
             try
             {
-                string installPath = this.Context?.Parameters["targetdir"];
-
                 // Uninstall extension
                 Directory.SetCurrentDirectory(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location));
 
                 // Cleanup is handed to the application through "/uninstall". Start does not wait
                 // for it, and any failure is swallowed so removal continues.
-                Process p = System.Diagnostics.Process.Start(Assembly.GetExecutingAssembly().Location, "/uninstall");
+                System.Diagnostics.Process.Start(Assembly.GetExecutingAssembly().Location, "/uninstall");
 
                 MessageBox.Show("Filterit is uninstalled from inernet explorer. Please remove chrome extension manually.");
             }
