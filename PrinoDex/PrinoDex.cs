@@ -126,7 +126,7 @@ namespace PrinoDex
             m_WindowHandle = handle;
             try
             {
-                IntPtr ressys = Dynarithmic.TwainAPI.DTWAIN_SysInitialize();
+                Dynarithmic.TwainAPI.DTWAIN_SysInitialize();
                 if (handle == IntPtr.Zero) return;
                 Dynarithmic.TwainAPI.DTWAIN_StartTwainSession(handle, null);
             }
@@ -220,7 +220,6 @@ namespace PrinoDex
 
         public bool IsContainWIASource(string source)
         {
-            string result = String.Empty;
             if (source.ToLower().Contains("wia-")) return true;
             return false;
         }
@@ -535,7 +534,6 @@ namespace PrinoDex
                 {
                     IntPtr pSource = IntPtr.Zero;
                     int count = Dynarithmic.TwainAPI.DTWAIN_ArrayGetCount(pSourceArray);
-                    System.Text.StringBuilder str = new System.Text.StringBuilder(256);
                     for (int i = 0; i < count; i++)
                     {
                         Dynarithmic.TwainAPI.DTWAIN_ArrayGetSourceAt(pSourceArray, i, ref pSource);
@@ -613,7 +611,7 @@ namespace PrinoDex
             {
                 if (m_SelectedSource != IntPtr.Zero)
                 {
-                    int erdub = Dynarithmic.TwainAPI.DTWAIN_EnableDuplex(m_SelectedSource, enable ? 1 : 0);
+                    Dynarithmic.TwainAPI.DTWAIN_EnableDuplex(m_SelectedSource, enable ? 1 : 0);
                     return true;
                 }
                 return false;
@@ -1111,7 +1109,6 @@ namespace PrinoDex
             bool bRet = false;
             try
             {
-                double dValue = 0;
                 bool bRetHasCustomCap = HasCustomCapNumeric(100);
                 if (!bRetHasCustomCap) return false;
                 bRet = true;
@@ -1133,7 +1130,7 @@ namespace PrinoDex
             Dynarithmic.TwainAPI.DTWAIN_ArraySetAtLong(pFloatArray, 0, value ? 1 : 0);
             if (m_SelectedSource != IntPtr.Zero)
             {
-                int customCap = Dynarithmic.TwainAPI.DTWAIN_SetCapValuesEx2(m_SelectedSource, capNumeric,
+                Dynarithmic.TwainAPI.DTWAIN_SetCapValuesEx2(m_SelectedSource, capNumeric,
                     6, 32,
                     6, pFloatArray
                     );
@@ -1152,7 +1149,7 @@ namespace PrinoDex
                 bool result = SetCustomCapNumeric(100, enable);
 
                 if (!result) return;
-                result = SetCustomCapNumeric(111, enable);
+                SetCustomCapNumeric(111, enable);
             }
             catch (Exception ex)
             {
@@ -1202,7 +1199,6 @@ namespace PrinoDex
             bool retEop = SetAutoSize(eop);
             if (!retEop)
             {
-                double val = 0;
                 retEop = HasCustomCapNumeric(15361);
                 if (retEop)
                 {
@@ -1587,8 +1583,6 @@ namespace PrinoDex
         /// </summary>
         public bool Calibrate()
         {
-            string val = string.Empty;
-
             if (!OpenSource(CurrentSource, true)) return false;
             try
             {
@@ -1619,8 +1613,6 @@ namespace PrinoDex
         /// </summary>
         public bool Clean()
         {
-            string val = string.Empty;
-
             if (!OpenSource(CurrentSource, true)) return false;
             try
             {
@@ -1657,7 +1649,7 @@ namespace PrinoDex
                 if (m_SelectedSource != IntPtr.Zero)
                 {
                     IntPtr pBool = Dynarithmic.TwainAPI.DTWAIN_ArrayCreate(2, 1);
-                    int res = Dynarithmic.TwainAPI.DTWAIN_GetCapValuesEx2(m_SelectedSource,
+                    Dynarithmic.TwainAPI.DTWAIN_GetCapValuesEx2(m_SelectedSource,
                      kBlankpageAdjust, 1, 32, 6,
                      ref pBool);
                     int rslt = 0;
@@ -2059,7 +2051,7 @@ namespace PrinoDex
                     if (lastError != 1002)
                     {
                         System.Text.StringBuilder str = new System.Text.StringBuilder(256);
-                        var erStr = Dynarithmic.TwainAPI.DTWAIN_GetErrorString(err, str, 256);
+                        Dynarithmic.TwainAPI.DTWAIN_GetErrorString(err, str, 256);
                     }
                 }
                 if (Dynarithmic.TwainAPI.DTWAIN_ArrayGetCount(pArray) != 0)
@@ -2257,7 +2249,6 @@ namespace PrinoDex
 
         void ASProReadDecodeDriversLicense(Bitmap bmpSource, ref string strBarCode, ref int intRotateAngle)
         {
-            string strPath = string.Empty;
             try
             {
             }
