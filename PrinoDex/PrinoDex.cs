@@ -805,8 +805,7 @@ namespace PrinoDex
                 }
             }
             newNum++;
-            var nf = setting.getPath() + "\\" + setting.ImageName + newNum.ToString() + getFileExtensionString(setting);
-            return nf;
+            return setting.getPath() + "\\" + setting.ImageName + newNum.ToString() + getFileExtensionString(setting);
         }
         /// <summary>
         /// A count of 0 or less gives no suffix; 1, 2, ... append "-1", "-2". The FileExtension
@@ -866,8 +865,7 @@ namespace PrinoDex
             string name = setting.ImageName + DateTime.Now.ToString("yyyyMMdd");
             if (count > 0) name = name + "-" + count.ToString();
             string ext = getFileExtensionString(setting);
-            string totalPath = Path.Combine(path, name + ext);
-            return totalPath;
+            return Path.Combine(path, name + ext);
         }
 
         string getDateFileCore(PritaTra.QuickScanSettings setting, int count)
@@ -876,8 +874,7 @@ namespace PrinoDex
             string name = setting.ImageName + DateTime.Now.ToString(setting.ScanFileNameDateFormat);
             if (count > 0) name = name + "-" + count.ToString();
             string ext = getFileExtensionString(setting);
-            string totalPath = Path.Combine(path, name + ext);
-            return totalPath;
+            return Path.Combine(path, name + ext);
         }
 
         /// <summary>
@@ -1109,8 +1106,7 @@ namespace PrinoDex
             bool bRet = false;
             try
             {
-                bool bRetHasCustomCap = HasCustomCapNumeric(100);
-                if (!bRetHasCustomCap) return false;
+                if (!HasCustomCapNumeric(100)) return false;
                 bRet = true;
             }
             catch (Exception ex)
@@ -1160,8 +1156,7 @@ namespace PrinoDex
         {
             try
             {
-                var retsup = IsDuplex();
-                if (retsup) return true;
+                if (IsDuplex()) return true;
             }
             catch (Exception ex)
             {
@@ -1180,8 +1175,7 @@ namespace PrinoDex
             {
                 CloseSource();
                 OpenSource(source, true);
-                bool retSup = IsDuplex();
-                return retSup;
+                return IsDuplex();
             }
             catch (Exception ex)
             {
@@ -1718,8 +1712,7 @@ namespace PrinoDex
         /// </summary>
         void bw_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
-            int index = e.ProgressPercentage;
-            switch (index)
+            switch (e.ProgressPercentage)
             {
                 case 1:
                     m_nSequenceCount = 3;
@@ -2000,8 +1993,7 @@ namespace PrinoDex
             if (m_bShowUI) return true;
             try
             {
-                bool bFound = OpenSource(CurrentSource, true);
-                if (!bFound) return false;
+                if (!OpenSource(CurrentSource, true)) return false;
 
                 SetIndicators(false);
                 bool feederLoaded = IsFeederLoaded();
