@@ -1768,7 +1768,7 @@ namespace PrinoDex
             TimeSpan ts = n - m_OldTime;
             TimeSpan elapsedTotalTime = n - m_origTime;
             double total = ts.TotalMilliseconds;
-            double secsToScanInMs = Convert.ToInt32(ScanEvery) * 1000;
+            double secsToScanInMs = ScanEvery * 1000;
 
             if (total > secsToScanInMs)
             {
@@ -2174,7 +2174,7 @@ namespace PrinoDex
         /// </summary>
         ColorPalette ToGrayScale(ColorPalette palette)
         {
-            Color[] entries = (Color[])palette.Entries;
+            Color[] entries = palette.Entries;
             for (int i = 0; i < entries.Length; i++)
             {
                 entries[i] = Color.FromArgb(i, i, i);
