@@ -172,10 +172,10 @@ namespace PrinoDex
             m_CurrentSetting = setting;
         }
 
-        public void SetAutoDetectDocument(bool autoFinish, int t)
+        public void SetAutoDetectDocument(bool autoFinish, int autoFinishTime)
         {
             AutoFinish = autoFinish;
-            AutoFinishTime = t;
+            AutoFinishTime = autoFinishTime;
         }
 
         public bool AutoScan { get; set; }
@@ -379,8 +379,8 @@ namespace PrinoDex
             {
                 if (m_SelectedSource != IntPtr.Zero)
                 {
-                    int erres = Dynarithmic.TwainAPI.DTWAIN_SetResolution(m_SelectedSource, dpi);
-                    if (erres == 1) //set dpi successful
+                    int result = Dynarithmic.TwainAPI.DTWAIN_SetResolution(m_SelectedSource, dpi);
+                    if (result == 1) //set dpi successful
                     {
                         return true;
                     }
@@ -777,8 +777,8 @@ namespace PrinoDex
         string getAscendingFile(PritaTra.QuickScanSettings setting)
         {
             LastError = "";
-            string fileExt = setting.ImageName + "*.*";
-            string[] files = System.IO.Directory.GetFiles(setting.getPath(), fileExt);
+            string searchPattern = setting.ImageName + "*.*";
+            string[] files = System.IO.Directory.GetFiles(setting.getPath(), searchPattern);
             int newNum = 1;
             foreach (var file in files)
             {
@@ -1094,8 +1094,8 @@ namespace PrinoDex
         {
             if (m_SelectedSource != IntPtr.Zero)
             {
-                int allowCustomBlankPageRemoval = Dynarithmic.TwainAPI.DTWAIN_IsCapSupported(m_SelectedSource, capNumeric);
-                if (allowCustomBlankPageRemoval == 1) return true;
+                int supported = Dynarithmic.TwainAPI.DTWAIN_IsCapSupported(m_SelectedSource, capNumeric);
+                if (supported == 1) return true;
                 else return false;
             }
             return false;
@@ -1122,18 +1122,18 @@ namespace PrinoDex
         /// </summary>
         public bool SetCustomCapNumeric(UInt16 capNumeric, bool value = true)
         {
-            IntPtr pFloatArray = Dynarithmic.TwainAPI.DTWAIN_ArrayCreate(2, 1);
-            Dynarithmic.TwainAPI.DTWAIN_ArraySetAtLong(pFloatArray, 0, value ? 1 : 0);
+            IntPtr pValueArray = Dynarithmic.TwainAPI.DTWAIN_ArrayCreate(2, 1);
+            Dynarithmic.TwainAPI.DTWAIN_ArraySetAtLong(pValueArray, 0, value ? 1 : 0);
             if (m_SelectedSource != IntPtr.Zero)
             {
                 Dynarithmic.TwainAPI.DTWAIN_SetCapValuesEx2(m_SelectedSource, capNumeric,
                     6, 32,
-                    6, pFloatArray
+                    6, pValueArray
                     );
-                Dynarithmic.TwainAPI.DTWAIN_ArrayDestroy(pFloatArray);
+                Dynarithmic.TwainAPI.DTWAIN_ArrayDestroy(pValueArray);
                 return true;
             }
-            Dynarithmic.TwainAPI.DTWAIN_ArrayDestroy(pFloatArray);
+            Dynarithmic.TwainAPI.DTWAIN_ArrayDestroy(pValueArray);
             return false;
         }
 
@@ -1476,9 +1476,9 @@ namespace PrinoDex
                     }
                 }
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
-                Console.WriteLine(ex2.Message);
+                Console.WriteLine(ex.Message);
             }
         }
 
@@ -1639,12 +1639,12 @@ namespace PrinoDex
             if (!OpenSource(CurrentSource, true)) return false;
             try
             {
-                int kBlankpageAdjust = 48640; //0xbe00
+                int needsCalibrationCap = 48640; //0xbe00
                 if (m_SelectedSource != IntPtr.Zero)
                 {
                     IntPtr pBool = Dynarithmic.TwainAPI.DTWAIN_ArrayCreate(2, 1);
                     Dynarithmic.TwainAPI.DTWAIN_GetCapValuesEx2(m_SelectedSource,
-                     kBlankpageAdjust, 1, 32, 6,
+                     needsCalibrationCap, 1, 32, 6,
                      ref pBool);
                     int rslt = 0;
                     Dynarithmic.TwainAPI.DTWAIN_ArrayGetAtLong(pBool, 0, ref rslt);
@@ -1779,10 +1779,10 @@ namespace PrinoDex
                 int minutes = elapsedTotalTime.Minutes;
                 if (minutes >= 5)
                 {
-                    var af = m_strCurrentSource;
+                    var source = m_strCurrentSource;
                     CloseSource();
                     System.Threading.Thread.Sleep(1000);
-                    OpenSource(af, true);
+                    OpenSource(source, true);
                     m_origTime = DateTime.Now;
                 }
 
@@ -1882,9 +1882,9 @@ namespace PrinoDex
         /// </summary>
         public void AddImage(System.Drawing.Bitmap image)
         {
-            LanreviaImage am = new LanreviaImage();
-            am.CreateImage(image, m_bCacheToDisk);
-            m_Images.Add(am);
+            LanreviaImage page = new LanreviaImage();
+            page.CreateImage(image, m_bCacheToDisk);
+            m_Images.Add(page);
         }
 
         /// <summary>
@@ -2049,11 +2049,11 @@ namespace PrinoDex
                 if (Dynarithmic.TwainAPI.DTWAIN_ArrayGetCount(pArray) != 0)
                 {
                     int arrayIndex = 0;
-                    int pIntptr = 0;
+                    int imageIndex = 0;
                     for (int i = 0, num = Dynarithmic.TwainAPI.DTWAIN_GetNumAcquiredImages(pArray, arrayIndex);
                         i < num; ++i)
                     {
-                        IntPtr pDib = Dynarithmic.TwainAPI.DTWAIN_GetAcquiredImage(pArray, arrayIndex, pIntptr);
+                        IntPtr pDib = Dynarithmic.TwainAPI.DTWAIN_GetAcquiredImage(pArray, arrayIndex, imageIndex);
                         System.Drawing.Bitmap AcquiredImage = BitmapFromDIB(pDib);
                         // With two images from one sheet, the second one is turned 180 degrees
                         // before the general rotation angle is applied.
@@ -2065,12 +2065,12 @@ namespace PrinoDex
                         {
                             m_Processor.Rotate(ref AcquiredImage, m_CurrentSetting.Angle);
                         }
-                        LanreviaImage am = new LanreviaImage();
-                        am.CreateImage(AcquiredImage, false);
+                        LanreviaImage page = new LanreviaImage();
+                        page.CreateImage(AcquiredImage, false);
                         // This image index advances separately from the loop counter, in step with
                         // it.
-                        pIntptr++;
-                        m_Images.Add(am);
+                        imageIndex++;
+                        m_Images.Add(page);
                     }
                     ScanSucceeded = true;
                 }
@@ -2110,11 +2110,11 @@ namespace PrinoDex
         /// Continuous scanning means multi-page output with automatic page adding and auto-finish.
         /// Turning it off switches to image assembly. m_CurrentSetting must already be set.
         /// </summary>
-        public void SetContinuousScan(bool nCScan)
+        public void SetContinuousScan(bool continuousScan)
         {   
-            AutoFinish = nCScan;
-            m_CurrentSetting.AutoAddPages = nCScan;
-            if (nCScan)
+            AutoFinish = continuousScan;
+            m_CurrentSetting.AutoAddPages = continuousScan;
+            if (continuousScan)
                 m_CurrentSetting.PageLayout = (int)PageLayoutOption.MULTIPAGE;
             else
                 m_CurrentSetting.PageLayout = (int)PageLayoutOption.MULTIMGASSEMBLE;
