@@ -662,7 +662,7 @@ namespace PrinoDex
         /// Translates the setting's Layout code to a ScanLayout. Any unlisted code, including 0,
         /// gives LAYOUT_NONE, which SetPaperSize treats as end-of-page detection.
         /// </summary>
-        ScanLayout QStoSL(PritaTra.QuickScanSettings setting)
+        ScanLayout ToScanLayout(PritaTra.QuickScanSettings setting)
         {
             switch (setting.Layout)
             {
@@ -705,7 +705,7 @@ namespace PrinoDex
             // For the AV220D2 with autocrop, the layout's paper size is skipped. The block below
             // sets maximum size for that model in any case.
             if (!IsAvision() || (IsAvision() && !setting.AutoCrop)) 
-                   SetPaperSize(QStoSL(setting));
+                   SetPaperSize(ToScanLayout(setting));
 
             if (IsAvision())
             {
