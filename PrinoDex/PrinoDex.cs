@@ -1764,9 +1764,9 @@ namespace PrinoDex
         /// </summary>
         private void timingAndScanning()
         {
-            DateTime n = DateTime.Now;
-            TimeSpan ts = n - m_OldTime;
-            TimeSpan elapsedTotalTime = n - m_origTime;
+            DateTime now = DateTime.Now;
+            TimeSpan ts = now - m_OldTime;
+            TimeSpan elapsedTotalTime = now - m_origTime;
             double total = ts.TotalMilliseconds;
             double secsToScanInMs = ScanEvery * 1000;
 
