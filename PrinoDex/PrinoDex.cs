@@ -126,7 +126,7 @@ namespace PrinoDex
             m_WindowHandle = handle;
             try
             {
-                IntPtr ressys = Dynarithmic.TwainAPI.DTWAIN_SysInitialize();
+                Dynarithmic.TwainAPI.DTWAIN_SysInitialize();
                 if (handle == IntPtr.Zero) return;
                 Dynarithmic.TwainAPI.DTWAIN_StartTwainSession(handle, null);
             }
@@ -172,10 +172,10 @@ namespace PrinoDex
             m_CurrentSetting = setting;
         }
 
-        public void SetAutoDetectDocument(bool autoFinish, int t)
+        public void SetAutoDetectDocument(bool autoFinish, int autoFinishTime)
         {
             AutoFinish = autoFinish;
-            AutoFinishTime = t;
+            AutoFinishTime = autoFinishTime;
         }
 
         public bool AutoScan { get; set; }
@@ -220,7 +220,6 @@ namespace PrinoDex
 
         public bool IsContainWIASource(string source)
         {
-            string result = String.Empty;
             if (source.ToLower().Contains("wia-")) return true;
             return false;
         }
@@ -380,8 +379,8 @@ namespace PrinoDex
             {
                 if (m_SelectedSource != IntPtr.Zero)
                 {
-                    int erres = Dynarithmic.TwainAPI.DTWAIN_SetResolution(m_SelectedSource, dpi);
-                    if (erres == 1) //set dpi successful
+                    int result = Dynarithmic.TwainAPI.DTWAIN_SetResolution(m_SelectedSource, dpi);
+                    if (result == 1) //set dpi successful
                     {
                         return true;
                     }
@@ -535,7 +534,6 @@ namespace PrinoDex
                 {
                     IntPtr pSource = IntPtr.Zero;
                     int count = Dynarithmic.TwainAPI.DTWAIN_ArrayGetCount(pSourceArray);
-                    System.Text.StringBuilder str = new System.Text.StringBuilder(256);
                     for (int i = 0; i < count; i++)
                     {
                         Dynarithmic.TwainAPI.DTWAIN_ArrayGetSourceAt(pSourceArray, i, ref pSource);
@@ -613,7 +611,7 @@ namespace PrinoDex
             {
                 if (m_SelectedSource != IntPtr.Zero)
                 {
-                    int erdub = Dynarithmic.TwainAPI.DTWAIN_EnableDuplex(m_SelectedSource, enable ? 1 : 0);
+                    Dynarithmic.TwainAPI.DTWAIN_EnableDuplex(m_SelectedSource, enable ? 1 : 0);
                     return true;
                 }
                 return false;
@@ -664,7 +662,7 @@ namespace PrinoDex
         /// Translates the setting's Layout code to a ScanLayout. Any unlisted code, including 0,
         /// gives LAYOUT_NONE, which SetPaperSize treats as end-of-page detection.
         /// </summary>
-        ScanLayout QStoSL(PritaTra.QuickScanSettings setting)
+        ScanLayout ToScanLayout(PritaTra.QuickScanSettings setting)
         {
             switch (setting.Layout)
             {
@@ -707,7 +705,7 @@ namespace PrinoDex
             // For the AV220D2 with autocrop, the layout's paper size is skipped. The block below
             // sets maximum size for that model in any case.
             if (!IsAvision() || (IsAvision() && !setting.AutoCrop)) 
-                   SetPaperSize(QStoSL(setting));
+                   SetPaperSize(ToScanLayout(setting));
 
             if (IsAvision())
             {
@@ -779,8 +777,8 @@ namespace PrinoDex
         string getAscendingFile(PritaTra.QuickScanSettings setting)
         {
             LastError = "";
-            string fileExt = setting.ImageName + "*.*";
-            string[] files = System.IO.Directory.GetFiles(setting.getPath(), fileExt);
+            string searchPattern = setting.ImageName + "*.*";
+            string[] files = System.IO.Directory.GetFiles(setting.getPath(), searchPattern);
             int newNum = 1;
             foreach (var file in files)
             {
@@ -807,8 +805,7 @@ namespace PrinoDex
                 }
             }
             newNum++;
-            var nf = setting.getPath() + "\\" + setting.ImageName + newNum.ToString() + getFileExtensionString(setting);
-            return nf;
+            return setting.getPath() + "\\" + setting.ImageName + newNum.ToString() + getFileExtensionString(setting);
         }
         /// <summary>
         /// A count of 0 or less gives no suffix; 1, 2, ... append "-1", "-2". The FileExtension
@@ -868,8 +865,7 @@ namespace PrinoDex
             string name = setting.ImageName + DateTime.Now.ToString("yyyyMMdd");
             if (count > 0) name = name + "-" + count.ToString();
             string ext = getFileExtensionString(setting);
-            string totalPath = Path.Combine(path, name + ext);
-            return totalPath;
+            return Path.Combine(path, name + ext);
         }
 
         string getDateFileCore(PritaTra.QuickScanSettings setting, int count)
@@ -878,8 +874,7 @@ namespace PrinoDex
             string name = setting.ImageName + DateTime.Now.ToString(setting.ScanFileNameDateFormat);
             if (count > 0) name = name + "-" + count.ToString();
             string ext = getFileExtensionString(setting);
-            string totalPath = Path.Combine(path, name + ext);
-            return totalPath;
+            return Path.Combine(path, name + ext);
         }
 
         /// <summary>
@@ -1099,8 +1094,8 @@ namespace PrinoDex
         {
             if (m_SelectedSource != IntPtr.Zero)
             {
-                int allowCustomBlankPageRemoval = Dynarithmic.TwainAPI.DTWAIN_IsCapSupported(m_SelectedSource, capNumeric);
-                if (allowCustomBlankPageRemoval == 1) return true;
+                int supported = Dynarithmic.TwainAPI.DTWAIN_IsCapSupported(m_SelectedSource, capNumeric);
+                if (supported == 1) return true;
                 else return false;
             }
             return false;
@@ -1111,9 +1106,7 @@ namespace PrinoDex
             bool bRet = false;
             try
             {
-                double dValue = 0;
-                bool bRetHasCustomCap = HasCustomCapNumeric(100);
-                if (!bRetHasCustomCap) return false;
+                if (!HasCustomCapNumeric(100)) return false;
                 bRet = true;
             }
             catch (Exception ex)
@@ -1129,18 +1122,18 @@ namespace PrinoDex
         /// </summary>
         public bool SetCustomCapNumeric(UInt16 capNumeric, bool value = true)
         {
-            IntPtr pFloatArray = Dynarithmic.TwainAPI.DTWAIN_ArrayCreate(2, 1);
-            Dynarithmic.TwainAPI.DTWAIN_ArraySetAtLong(pFloatArray, 0, value ? 1 : 0);
+            IntPtr pValueArray = Dynarithmic.TwainAPI.DTWAIN_ArrayCreate(2, 1);
+            Dynarithmic.TwainAPI.DTWAIN_ArraySetAtLong(pValueArray, 0, value ? 1 : 0);
             if (m_SelectedSource != IntPtr.Zero)
             {
-                int customCap = Dynarithmic.TwainAPI.DTWAIN_SetCapValuesEx2(m_SelectedSource, capNumeric,
+                Dynarithmic.TwainAPI.DTWAIN_SetCapValuesEx2(m_SelectedSource, capNumeric,
                     6, 32,
-                    6, pFloatArray
+                    6, pValueArray
                     );
-                Dynarithmic.TwainAPI.DTWAIN_ArrayDestroy(pFloatArray);
+                Dynarithmic.TwainAPI.DTWAIN_ArrayDestroy(pValueArray);
                 return true;
             }
-            Dynarithmic.TwainAPI.DTWAIN_ArrayDestroy(pFloatArray);
+            Dynarithmic.TwainAPI.DTWAIN_ArrayDestroy(pValueArray);
             return false;
         }
 
@@ -1152,7 +1145,7 @@ namespace PrinoDex
                 bool result = SetCustomCapNumeric(100, enable);
 
                 if (!result) return;
-                result = SetCustomCapNumeric(111, enable);
+                SetCustomCapNumeric(111, enable);
             }
             catch (Exception ex)
             {
@@ -1163,8 +1156,7 @@ namespace PrinoDex
         {
             try
             {
-                var retsup = IsDuplex();
-                if (retsup) return true;
+                if (IsDuplex()) return true;
             }
             catch (Exception ex)
             {
@@ -1183,8 +1175,7 @@ namespace PrinoDex
             {
                 CloseSource();
                 OpenSource(source, true);
-                bool retSup = IsDuplex();
-                return retSup;
+                return IsDuplex();
             }
             catch (Exception ex)
             {
@@ -1202,7 +1193,6 @@ namespace PrinoDex
             bool retEop = SetAutoSize(eop);
             if (!retEop)
             {
-                double val = 0;
                 retEop = HasCustomCapNumeric(15361);
                 if (retEop)
                 {
@@ -1486,9 +1476,9 @@ namespace PrinoDex
                     }
                 }
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
-                Console.WriteLine(ex2.Message);
+                Console.WriteLine(ex.Message);
             }
         }
 
@@ -1587,8 +1577,6 @@ namespace PrinoDex
         /// </summary>
         public bool Calibrate()
         {
-            string val = string.Empty;
-
             if (!OpenSource(CurrentSource, true)) return false;
             try
             {
@@ -1619,8 +1607,6 @@ namespace PrinoDex
         /// </summary>
         public bool Clean()
         {
-            string val = string.Empty;
-
             if (!OpenSource(CurrentSource, true)) return false;
             try
             {
@@ -1653,12 +1639,12 @@ namespace PrinoDex
             if (!OpenSource(CurrentSource, true)) return false;
             try
             {
-                int kBlankpageAdjust = 48640; //0xbe00
+                int needsCalibrationCap = 48640; //0xbe00
                 if (m_SelectedSource != IntPtr.Zero)
                 {
                     IntPtr pBool = Dynarithmic.TwainAPI.DTWAIN_ArrayCreate(2, 1);
-                    int res = Dynarithmic.TwainAPI.DTWAIN_GetCapValuesEx2(m_SelectedSource,
-                     kBlankpageAdjust, 1, 32, 6,
+                    Dynarithmic.TwainAPI.DTWAIN_GetCapValuesEx2(m_SelectedSource,
+                     needsCalibrationCap, 1, 32, 6,
                      ref pBool);
                     int rslt = 0;
                     Dynarithmic.TwainAPI.DTWAIN_ArrayGetAtLong(pBool, 0, ref rslt);
@@ -1726,8 +1712,7 @@ namespace PrinoDex
         /// </summary>
         void bw_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
-            int index = e.ProgressPercentage;
-            switch (index)
+            switch (e.ProgressPercentage)
             {
                 case 1:
                     m_nSequenceCount = 3;
@@ -1779,11 +1764,11 @@ namespace PrinoDex
         /// </summary>
         private void timingAndScanning()
         {
-            DateTime n = DateTime.Now;
-            TimeSpan ts = n - m_OldTime;
-            TimeSpan elapsedTotalTime = n - m_origTime;
+            DateTime now = DateTime.Now;
+            TimeSpan ts = now - m_OldTime;
+            TimeSpan elapsedTotalTime = now - m_origTime;
             double total = ts.TotalMilliseconds;
-            double secsToScanInMs = Convert.ToInt32(ScanEvery) * 1000;
+            double secsToScanInMs = ScanEvery * 1000;
 
             if (total > secsToScanInMs)
             {
@@ -1794,10 +1779,10 @@ namespace PrinoDex
                 int minutes = elapsedTotalTime.Minutes;
                 if (minutes >= 5)
                 {
-                    var af = m_strCurrentSource;
+                    var source = m_strCurrentSource;
                     CloseSource();
                     System.Threading.Thread.Sleep(1000);
-                    OpenSource(af, true);
+                    OpenSource(source, true);
                     m_origTime = DateTime.Now;
                 }
 
@@ -1897,9 +1882,9 @@ namespace PrinoDex
         /// </summary>
         public void AddImage(System.Drawing.Bitmap image)
         {
-            LanreviaImage am = new LanreviaImage();
-            am.CreateImage(image, m_bCacheToDisk);
-            m_Images.Add(am);
+            LanreviaImage page = new LanreviaImage();
+            page.CreateImage(image, m_bCacheToDisk);
+            m_Images.Add(page);
         }
 
         /// <summary>
@@ -2008,8 +1993,7 @@ namespace PrinoDex
             if (m_bShowUI) return true;
             try
             {
-                bool bFound = OpenSource(CurrentSource, true);
-                if (!bFound) return false;
+                if (!OpenSource(CurrentSource, true)) return false;
 
                 SetIndicators(false);
                 bool feederLoaded = IsFeederLoaded();
@@ -2059,17 +2043,17 @@ namespace PrinoDex
                     if (lastError != 1002)
                     {
                         System.Text.StringBuilder str = new System.Text.StringBuilder(256);
-                        var erStr = Dynarithmic.TwainAPI.DTWAIN_GetErrorString(err, str, 256);
+                        Dynarithmic.TwainAPI.DTWAIN_GetErrorString(err, str, 256);
                     }
                 }
                 if (Dynarithmic.TwainAPI.DTWAIN_ArrayGetCount(pArray) != 0)
                 {
                     int arrayIndex = 0;
-                    int pIntptr = 0;
+                    int imageIndex = 0;
                     for (int i = 0, num = Dynarithmic.TwainAPI.DTWAIN_GetNumAcquiredImages(pArray, arrayIndex);
                         i < num; ++i)
                     {
-                        IntPtr pDib = Dynarithmic.TwainAPI.DTWAIN_GetAcquiredImage(pArray, arrayIndex, pIntptr);
+                        IntPtr pDib = Dynarithmic.TwainAPI.DTWAIN_GetAcquiredImage(pArray, arrayIndex, imageIndex);
                         System.Drawing.Bitmap AcquiredImage = BitmapFromDIB(pDib);
                         // With two images from one sheet, the second one is turned 180 degrees
                         // before the general rotation angle is applied.
@@ -2081,12 +2065,12 @@ namespace PrinoDex
                         {
                             m_Processor.Rotate(ref AcquiredImage, m_CurrentSetting.Angle);
                         }
-                        LanreviaImage am = new LanreviaImage();
-                        am.CreateImage(AcquiredImage, false);
+                        LanreviaImage page = new LanreviaImage();
+                        page.CreateImage(AcquiredImage, false);
                         // This image index advances separately from the loop counter, in step with
                         // it.
-                        pIntptr++;
-                        m_Images.Add(am);
+                        imageIndex++;
+                        m_Images.Add(page);
                     }
                     ScanSucceeded = true;
                 }
@@ -2126,11 +2110,11 @@ namespace PrinoDex
         /// Continuous scanning means multi-page output with automatic page adding and auto-finish.
         /// Turning it off switches to image assembly. m_CurrentSetting must already be set.
         /// </summary>
-        public void SetContinuousScan(bool nCScan)
+        public void SetContinuousScan(bool continuousScan)
         {   
-            AutoFinish = nCScan;
-            m_CurrentSetting.AutoAddPages = nCScan;
-            if (nCScan)
+            AutoFinish = continuousScan;
+            m_CurrentSetting.AutoAddPages = continuousScan;
+            if (continuousScan)
                 m_CurrentSetting.PageLayout = (int)PageLayoutOption.MULTIPAGE;
             else
                 m_CurrentSetting.PageLayout = (int)PageLayoutOption.MULTIMGASSEMBLE;
@@ -2190,7 +2174,7 @@ namespace PrinoDex
         /// </summary>
         ColorPalette ToGrayScale(ColorPalette palette)
         {
-            Color[] entries = (Color[])palette.Entries;
+            Color[] entries = palette.Entries;
             for (int i = 0; i < entries.Length; i++)
             {
                 entries[i] = Color.FromArgb(i, i, i);
@@ -2257,7 +2241,6 @@ namespace PrinoDex
 
         void ASProReadDecodeDriversLicense(Bitmap bmpSource, ref string strBarCode, ref int intRotateAngle)
         {
-            string strPath = string.Empty;
             try
             {
             }
