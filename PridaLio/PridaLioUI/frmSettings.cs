@@ -65,18 +65,18 @@ namespace PridaLio.PridaLioUI
             // The spinner only accepts 1 to 30, and setting Value outside Minimum..Maximum throws,
             // so the stored value is clamped first. For example, a stored 0 becomes 1 and a stored
             // 45 becomes 30.
-            if ((decimal)autoScan < spnAutoScan.Minimum)
+            if (autoScan < spnAutoScan.Minimum)
             {
                 autoScan = (int)spnAutoScan.Minimum;
             }
-            if ((decimal)autoScan > spnAutoScan.Maximum)
+            if (autoScan > spnAutoScan.Maximum)
             {
                 autoScan = (int)spnAutoScan.Maximum;
             }
-            spnAutoScan.Value = (decimal)autoScan;
+            spnAutoScan.Value = autoScan;
 
-            spnJPEGCompression.Value = (decimal)PridaLioSettingsUtility.GetIntCS(PridaLioConstants.LBL_JPEG_COMPRESSION);
-            spnDeskewAngle.Value = (decimal)PridaLioSettingsUtility.GetIntCS(PridaLioConstants.LBL_DESKEW_ANGLE);
+            spnJPEGCompression.Value = PridaLioSettingsUtility.GetIntCS(PridaLioConstants.LBL_JPEG_COMPRESSION);
+            spnDeskewAngle.Value = PridaLioSettingsUtility.GetIntCS(PridaLioConstants.LBL_DESKEW_ANGLE);
 
             chkStartKiosk.Checked = PridaLioSettingsUtility.GetBoolCS(PridaLioConstants.LBL_START_KIOSK);
             chkLoginKiosk.Checked = PridaLioSettingsUtility.GetBoolCS(PridaLioConstants.LBL_LOGIN_KIOSK);
@@ -386,11 +386,11 @@ namespace PridaLio.PridaLioUI
             chkAutoFinishIn.Checked = PridaLioSettingsUtility.GetBoolCS(PridaLioConstants.LBL_SCAN_AUTO_FINISH_AT_INTERVAL);
             chkAutoDetectDocument.Checked = PridaLioSettingsUtility.GetBoolCS(PridaLioConstants.LBL_SCAN_AUTO_DETECT_DOCUMENT);
             chkCacheToDisk.Checked = PridaLioSettingsUtility.GetBoolCS(PridaLioConstants.LBL_SCAN_CACHE_TO_DISK);
-            spnAutoFinishInSecond.Value = (decimal)PridaLioSettingsUtility.GetIntCS(PridaLioConstants.LBL_SCAN_AUTO_FINISH_AT_INTERVAL_TIME);
+            spnAutoFinishInSecond.Value = PridaLioSettingsUtility.GetIntCS(PridaLioConstants.LBL_SCAN_AUTO_FINISH_AT_INTERVAL_TIME);
             chkScannerBtnControlsQS.Checked = PridaLioSettingsUtility.GetBoolCS(PridaLioConstants.LBL_SCAN_BTN_IS_CONTROLS_QUICK_SCAN);
             chkNoScannerFloatingLicenseExits.Checked = PridaLioSettingsUtility.GetBoolCS(PridaLioConstants.LBL_NO_SCANNER_BTN_FLOATING_LICENSE_EXITS);
             chkPauseScan.Checked = PridaLioSettingsUtility.GetBoolCS(PridaLioConstants.LBL_SCAN_PAUSE_AT_INTERVAL);
-            spnPauseScanInSecond.Value = (decimal)PridaLioSettingsUtility.GetIntCS(PridaLioConstants.LBL_SCAN_PAUSE_AT_INTERVAL_TIME);
+            spnPauseScanInSecond.Value = PridaLioSettingsUtility.GetIntCS(PridaLioConstants.LBL_SCAN_PAUSE_AT_INTERVAL_TIME);
             // A stored false is not shown as is. The box falls back to GlobalFunctions.IsAthena,
             // so it starts checked for that mode until true is saved.
             writeRestrictedFoldersStored = PridaLioSettingsUtility.GetBoolCS(PridaLioConstants.LBL_WRITE_RESTRICTED_FOLDERS);
