@@ -222,14 +222,12 @@ namespace PridaLio.PridaLioUI
                 // rather than overwritten.
                 if (cmbPracticeID.SelectedIndex >= 0)
                 {
-                    string practiceId = cmbPracticeID.SelectedValue.ToString();
-                    PridaLioSettingsUtility.SetStringCS(PridaLioConstants.QS_PRACTICE_ID, practiceId);
+                    PridaLioSettingsUtility.SetStringCS(PridaLioConstants.QS_PRACTICE_ID, cmbPracticeID.SelectedValue.ToString());
                 }
 
                 if (cmbDepartmentID.SelectedIndex >= 0)
                 {
-                    string departmentId = cmbDepartmentID.SelectedValue.ToString();
-                    PridaLioSettingsUtility.SetStringCS(PridaLioConstants.QS_DEPARTMENT_ID, departmentId);
+                    PridaLioSettingsUtility.SetStringCS(PridaLioConstants.QS_DEPARTMENT_ID, cmbDepartmentID.SelectedValue.ToString());
                 }
 
                 // These flags are stored as strings through bool.ToString, so the stored text is
@@ -469,9 +467,7 @@ namespace PridaLio.PridaLioUI
                 grpScanning.Location = grpAthenaIntegration.Location;
                 grpAthenaIntegration.Enabled = false;
                 grpAthenaIntegration.Visible = false;
-                int x = 453;
-                int y = 474;
-                grpFunctionKeys.Location = new Point(x, y);
+                grpFunctionKeys.Location = new Point(453, 474);
             }
             // Cleared only after every control is filled. Any CheckedChanged raised from here on
             // comes from the user.
@@ -644,8 +640,7 @@ namespace PridaLio.PridaLioUI
             UnlockDebugConsoleForm objUnlockDebugConsoleForm = new UnlockDebugConsoleForm();
             if (objUnlockDebugConsoleForm.ShowDialog() == DialogResult.OK)
             {
-                DebugConsole debugConsole = new DebugConsole() { };
-                debugConsole.Show();
+                new DebugConsole().Show();
             }
 
         }
