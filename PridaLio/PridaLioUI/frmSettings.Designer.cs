@@ -702,7 +702,7 @@ namespace PridaLio.PridaLioUI {
             this.btnClean.Size = new System.Drawing.Size(74, 24);
             this.btnClean.TabIndex = 7;
             this.btnClean.Values.Text = "Clean";
-            this.btnClean.Click += new System.EventHandler(this.btnClean_Click_1);
+            this.btnClean.Click += new System.EventHandler(this.btnClean_Click);
             // 
             // kryptonLabel6
             // 

@@ -611,7 +611,7 @@ namespace PridaLio.PridaLioUI
         /// <summary>
         /// Same flow as kryptonButton1_Click. This is the handler wired to btnClean.
         /// </summary>
-        private void btnClean_Click_1(object sender, EventArgs e)
+        private void btnClean_Click(object sender, EventArgs e)
         {
             if (cboSources.Text.Length > 0)
             {
