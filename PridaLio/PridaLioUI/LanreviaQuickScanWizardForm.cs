@@ -479,11 +479,10 @@ namespace PridaLio.PridaLioUI
                 // This flag is reset so that AssembleTypeButtons adds the tray submenu again after
                 // it was cleared.
                 Main.objMain.IsSubMenuAdded = false;
-                // The group numbers 1 and 2 match GRP_SCAN and GRP_SETTINGS.
-                Main.objMain.AssembleTypeButtons(Main.objMain.QuickScanTypes, ResourceManager.GetString("StringQuickScanTypes"), 1);
+                Main.objMain.AssembleTypeButtons(Main.objMain.QuickScanTypes, ResourceManager.GetString("StringQuickScanTypes"), GRP_SCAN);
                 if (Main.objMain.QuickSettings != null)
                 {
-                    Main.objMain.AssembleTypeButtons(Main.objMain.QuickSettings, ResourceManager.GetString("StringQuickSettings"), 2);
+                    Main.objMain.AssembleTypeButtons(Main.objMain.QuickSettings, ResourceManager.GetString("StringQuickSettings"), GRP_SETTINGS);
                 }
             }
             else
