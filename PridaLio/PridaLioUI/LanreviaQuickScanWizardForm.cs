@@ -544,7 +544,7 @@ namespace PridaLio.PridaLioUI
             {
                 foreach (string installedPrinter in System.Drawing.Printing.PrinterSettings.InstalledPrinters)
                 {
-                    this.cmbPrinter.Items.Add(installedPrinter.ToString());
+                    this.cmbPrinter.Items.Add(installedPrinter);
                 }
             }
             if (this.cmbPrinter.Items.Count > 0)
