@@ -131,16 +131,16 @@ namespace PridaLio.PridaLioUI
 			{
 				Dictionary<string, string> dicCultures = new Dictionary<string, string>();
 
-				CultureInfo[] getCultureInfo = CultureInfo.GetCultures(CultureTypes.SpecificCultures);
-				foreach (CultureInfo resultCulture in getCultureInfo)
+				CultureInfo[] cultures = CultureInfo.GetCultures(CultureTypes.SpecificCultures);
+				foreach (CultureInfo culture in cultures)
 				{
-					RegionInfo getRegionInfo = new RegionInfo(resultCulture.Name);
+					RegionInfo region = new RegionInfo(culture.Name);
 					// Many specific cultures share one region, so the English name is the key and
 					// only its first occurrence is kept. "(RU)" is left out here so it can be
 					// placed at the top after sorting.
-					if ((!(getRegionInfo.EnglishName == "(RU)")) && (!dicCultures.ContainsKey(getRegionInfo.EnglishName)))
+					if ((!(region.EnglishName == "(RU)")) && (!dicCultures.ContainsKey(region.EnglishName)))
 					{
-						dicCultures.Add(getRegionInfo.EnglishName, getRegionInfo.TwoLetterISORegionName.ToLower());
+						dicCultures.Add(region.EnglishName, region.TwoLetterISORegionName.ToLower());
 					}
 				}
 
