@@ -65,18 +65,18 @@ namespace PridaLio.PridaLioUI
             // The spinner only accepts 1 to 30, and setting Value outside Minimum..Maximum throws,
             // so the stored value is clamped first. For example, a stored 0 becomes 1 and a stored
             // 45 becomes 30.
-            if ((decimal)autoScan < spnAutoScan.Minimum)
+            if (autoScan < spnAutoScan.Minimum)
             {
                 autoScan = (int)spnAutoScan.Minimum;
             }
-            if ((decimal)autoScan > spnAutoScan.Maximum)
+            if (autoScan > spnAutoScan.Maximum)
             {
                 autoScan = (int)spnAutoScan.Maximum;
             }
-            spnAutoScan.Value = (decimal)autoScan;
+            spnAutoScan.Value = autoScan;
 
-            spnJPEGCompression.Value = (decimal)PridaLioSettingsUtility.GetIntCS(PridaLioConstants.LBL_JPEG_COMPRESSION);
-            spnDeskewAngle.Value = (decimal)PridaLioSettingsUtility.GetIntCS(PridaLioConstants.LBL_DESKEW_ANGLE);
+            spnJPEGCompression.Value = PridaLioSettingsUtility.GetIntCS(PridaLioConstants.LBL_JPEG_COMPRESSION);
+            spnDeskewAngle.Value = PridaLioSettingsUtility.GetIntCS(PridaLioConstants.LBL_DESKEW_ANGLE);
 
             chkStartKiosk.Checked = PridaLioSettingsUtility.GetBoolCS(PridaLioConstants.LBL_START_KIOSK);
             chkLoginKiosk.Checked = PridaLioSettingsUtility.GetBoolCS(PridaLioConstants.LBL_LOGIN_KIOSK);
@@ -222,14 +222,12 @@ namespace PridaLio.PridaLioUI
                 // rather than overwritten.
                 if (cmbPracticeID.SelectedIndex >= 0)
                 {
-                    string practiceId = cmbPracticeID.SelectedValue.ToString();
-                    PridaLioSettingsUtility.SetStringCS(PridaLioConstants.QS_PRACTICE_ID, practiceId);
+                    PridaLioSettingsUtility.SetStringCS(PridaLioConstants.QS_PRACTICE_ID, cmbPracticeID.SelectedValue.ToString());
                 }
 
                 if (cmbDepartmentID.SelectedIndex >= 0)
                 {
-                    string departmentId = cmbDepartmentID.SelectedValue.ToString();
-                    PridaLioSettingsUtility.SetStringCS(PridaLioConstants.QS_DEPARTMENT_ID, departmentId);
+                    PridaLioSettingsUtility.SetStringCS(PridaLioConstants.QS_DEPARTMENT_ID, cmbDepartmentID.SelectedValue.ToString());
                 }
 
                 // These flags are stored as strings through bool.ToString, so the stored text is
@@ -386,11 +384,11 @@ namespace PridaLio.PridaLioUI
             chkAutoFinishIn.Checked = PridaLioSettingsUtility.GetBoolCS(PridaLioConstants.LBL_SCAN_AUTO_FINISH_AT_INTERVAL);
             chkAutoDetectDocument.Checked = PridaLioSettingsUtility.GetBoolCS(PridaLioConstants.LBL_SCAN_AUTO_DETECT_DOCUMENT);
             chkCacheToDisk.Checked = PridaLioSettingsUtility.GetBoolCS(PridaLioConstants.LBL_SCAN_CACHE_TO_DISK);
-            spnAutoFinishInSecond.Value = (decimal)PridaLioSettingsUtility.GetIntCS(PridaLioConstants.LBL_SCAN_AUTO_FINISH_AT_INTERVAL_TIME);
+            spnAutoFinishInSecond.Value = PridaLioSettingsUtility.GetIntCS(PridaLioConstants.LBL_SCAN_AUTO_FINISH_AT_INTERVAL_TIME);
             chkScannerBtnControlsQS.Checked = PridaLioSettingsUtility.GetBoolCS(PridaLioConstants.LBL_SCAN_BTN_IS_CONTROLS_QUICK_SCAN);
             chkNoScannerFloatingLicenseExits.Checked = PridaLioSettingsUtility.GetBoolCS(PridaLioConstants.LBL_NO_SCANNER_BTN_FLOATING_LICENSE_EXITS);
             chkPauseScan.Checked = PridaLioSettingsUtility.GetBoolCS(PridaLioConstants.LBL_SCAN_PAUSE_AT_INTERVAL);
-            spnPauseScanInSecond.Value = (decimal)PridaLioSettingsUtility.GetIntCS(PridaLioConstants.LBL_SCAN_PAUSE_AT_INTERVAL_TIME);
+            spnPauseScanInSecond.Value = PridaLioSettingsUtility.GetIntCS(PridaLioConstants.LBL_SCAN_PAUSE_AT_INTERVAL_TIME);
             // A stored false is not shown as is. The box falls back to GlobalFunctions.IsAthena,
             // so it starts checked for that mode until true is saved.
             writeRestrictedFoldersStored = PridaLioSettingsUtility.GetBoolCS(PridaLioConstants.LBL_WRITE_RESTRICTED_FOLDERS);
@@ -469,9 +467,7 @@ namespace PridaLio.PridaLioUI
                 grpScanning.Location = grpAthenaIntegration.Location;
                 grpAthenaIntegration.Enabled = false;
                 grpAthenaIntegration.Visible = false;
-                int x = 453;
-                int y = 474;
-                grpFunctionKeys.Location = new Point(x, y);
+                grpFunctionKeys.Location = new Point(453, 474);
             }
             // Cleared only after every control is filled. Any CheckedChanged raised from here on
             // comes from the user.
@@ -615,7 +611,7 @@ namespace PridaLio.PridaLioUI
         /// <summary>
         /// Same flow as kryptonButton1_Click. This is the handler wired to btnClean.
         /// </summary>
-        private void btnClean_Click_1(object sender, EventArgs e)
+        private void btnClean_Click(object sender, EventArgs e)
         {
             if (cboSources.Text.Length > 0)
             {
@@ -644,8 +640,7 @@ namespace PridaLio.PridaLioUI
             UnlockDebugConsoleForm objUnlockDebugConsoleForm = new UnlockDebugConsoleForm();
             if (objUnlockDebugConsoleForm.ShowDialog() == DialogResult.OK)
             {
-                DebugConsole debugConsole = new DebugConsole() { };
-                debugConsole.Show();
+                new DebugConsole().Show();
             }
 
         }
