@@ -155,9 +155,9 @@ namespace PridaLio.PridaLioUI {
                 this.cboManualAngle.Items.Add(Helper.GetString(37986));
                 this.cboManualAngle.Items.Add(Helper.GetString(37998));
                 this.cboManualAngle.SelectedIndex = 0;
-                this.AssembleTypeButtons(this.grpQuickScanTypes, this.ResourceManager.GetString(Helper.GetString(7380)), 1);
+                this.AssembleTypeButtons(this.grpQuickScanTypes, this.ResourceManager.GetString(Helper.GetString(7380)), GRP_SCAN);
                 this.tabQuickScanSettings.SelectedIndex = 0;
-                this.AssembleTypeButtons(this.grpQuickSettings, this.ResourceManager.GetString(Helper.GetString(7118)), 2);
+                this.AssembleTypeButtons(this.grpQuickSettings, this.ResourceManager.GetString(Helper.GetString(7118)), GRP_SETTINGS);
                 this.ShowPanels();
                 this.WorkspaceContainer.SplitterDistance = 
   PridaLio

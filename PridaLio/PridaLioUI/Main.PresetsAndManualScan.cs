@@ -72,7 +72,7 @@ namespace PridaLio.PridaLioUI
         {
             int i;
             // The list mirrors the group the callers emptied: no button of an earlier build stays in it.
-            (groupType == 1 ? m_QuickScanButtons : m_QuickSettingsButtons).Clear();
+            (groupType == GRP_SCAN ? m_QuickScanButtons : m_QuickSettingsButtons).Clear();
             for (i = 0; i < m_Settings.Count; i++)
             {
                 // A setting with the reserved manual-scan name gets no ribbon button. Its values
@@ -93,7 +93,7 @@ namespace PridaLio.PridaLioUI
                     // With groupType 1 the setting goes to the quick-scan list and follows
                     // ScanSelected. With groupType 2 it goes to the settings list and follows
                     // SettingsSelected. The same setting object is shared by both lists.
-                    if (groupType == 1)
+                    if (groupType == GRP_SCAN)
                     {
                         m_QuickScanButtons.Add(button);
                         if (m_Settings[i].ScanSelected)
@@ -101,7 +101,7 @@ namespace PridaLio.PridaLioUI
                             SelectButton(button);
                         }
                     }
-                    if (groupType == 2)
+                    if (groupType == GRP_SETTINGS)
                     {
                         m_QuickSettingsButtons.Add(button);
                         if (m_Settings[i].SettingsSelected)
@@ -364,7 +364,7 @@ namespace PridaLio.PridaLioUI
         }
         void SelectButton(LanreviaSettingButton button)
         {
-            if (button.GroupType == 1)
+            if (button.GroupType == GRP_SCAN)
             {
                 bool autoScan;
                 autoScan = false;
@@ -403,7 +403,7 @@ namespace PridaLio.PridaLioUI
 
                 checkQuickScanMenu();
             }
-            else if (button.GroupType == 2)
+            else if (button.GroupType == GRP_SETTINGS)
             {
                 for (int i = 0; i < m_QuickSettingsButtons.Count; i++)
                 {

@@ -960,8 +960,8 @@ namespace PridaLio.PridaLioUI
                 }
                 isSubMenuAdded = false;
             }
-            AssembleTypeButtons(grpQuickScanTypes, ResourceManager.GetString("QUICKSCANS"), 1); 
-            AssembleTypeButtons(grpQuickSettings, ResourceManager.GetString("SETTINGS"), 2); 
+            AssembleTypeButtons(grpQuickScanTypes, ResourceManager.GetString("QUICKSCANS"), GRP_SCAN); 
+            AssembleTypeButtons(grpQuickSettings, ResourceManager.GetString("SETTINGS"), GRP_SETTINGS); 
         }
 
         private void btnDelete_Click(object sender, EventArgs e)
@@ -996,8 +996,8 @@ namespace PridaLio.PridaLioUI
                             trayMenu.MenuItems[0].MenuItems.Clear();
                         }
                         isSubMenuAdded = false;
-                        AssembleTypeButtons(grpQuickScanTypes, ResourceManager.GetString("QUICKSCANS"), 1); 
-                        AssembleTypeButtons(grpQuickSettings, ResourceManager.GetString("SETTINGS"), 2);
+                        AssembleTypeButtons(grpQuickScanTypes, ResourceManager.GetString("QUICKSCANS"), GRP_SCAN); 
+                        AssembleTypeButtons(grpQuickSettings, ResourceManager.GetString("SETTINGS"), GRP_SETTINGS);
                     }
                 }
             }
