@@ -282,7 +282,7 @@ namespace PridaLio.PridaLioUI {
                 this.SelectColor(setting);
                 this.lstDPI.SelectedIndex = setting.DPI;
                 this.lstLayout.SelectedIndex = setting.Layout;
-                this.txtImageName.Text = (string)setting.ImageName;
+                this.txtImageName.Text = setting.ImageName;
                 this.SelectFileFormat(setting);
                 this.SelectFileExtension(setting);
                 this.SelectPageLayout(setting);
@@ -301,35 +301,35 @@ namespace PridaLio.PridaLioUI {
                 this.btnRowsColumns.Checked = setting.UseRowsCols;
                 this.chkAutoAddPages.Checked = setting.AutoAddPages;
                 this.chkAnalyzeBarcode.Checked = setting.PerformBarcode2d;
-                this.chkDatabase.Checked = (bool)setting.Barcode2dDatabase;
-                this.chkDisplay.Checked = (bool)setting.Barcode2dDisplay;
-                this.chkCsv.Checked = (bool)setting.Barcode2dCsv;
-                this.chkFaceDetection.Checked = (bool)setting.Barcode2dFaceDetect;
+                this.chkDatabase.Checked = setting.Barcode2dDatabase;
+                this.chkDisplay.Checked = setting.Barcode2dDisplay;
+                this.chkCsv.Checked = setting.Barcode2dCsv;
+                this.chkFaceDetection.Checked = setting.Barcode2dFaceDetect;
                 this.chkDetect2DBarcodesOnly.Checked = setting.Detect2dBarcodesOnly;
                 this.chkFaceImgSizeOppBarcodeSide.Checked = setting.FaceImgSizeOppBarcodeSide;
 
                 this.chkNoLimit.Checked = setting.NoLimit;
-                this.lblSavePath.Text = (string)setting.Path;
-                this.chkUserDocumentsDirectory.Checked = (bool)setting.UsersDocumentDirectory;
+                this.lblSavePath.Text = setting.Path;
+                this.chkUserDocumentsDirectory.Checked = setting.UsersDocumentDirectory;
                 this.chkAutoPrint.Checked = setting.AutoPrint;
                 this.chkFTPUpload.Checked = setting.FTP;
                 this.chkEmail.Checked = setting.Email;
-                this.chkUserDocumentsDirectory.Checked = (bool)setting.UsersDocumentDirectory;
-                this.chkClipboard.Checked = (bool)setting.CopyToClipboard;
+                this.chkUserDocumentsDirectory.Checked = setting.UsersDocumentDirectory;
+                this.chkClipboard.Checked = setting.CopyToClipboard;
 
                 bool isAthena = GlobalFunctions.IsAthenaIntegration;
                 if (this.chkEmail.Checked) {
-                    this.txtEmailAddress.Text = (string)setting.EmailAddress;
+                    this.txtEmailAddress.Text = setting.EmailAddress;
                     this.txtEmailSubject.Enabled = true;
                     this.txtEmailAddress.Enabled = true;
                 } else {
-                    this.txtEmailAddress.Text = (string)setting.EmailAddress;
+                    this.txtEmailAddress.Text = setting.EmailAddress;
                     this.txtEmailSubject.Enabled = false;
                     this.txtEmailAddress.Enabled = false;
                 }
                 this.cmbPrinter.Enabled = this.chkAutoPrint.Checked;
                 if (setting.Printer != null && setting.Printer.Length > 0)
-                    this.cmbPrinter.Text = (string)setting.Printer;
+                    this.cmbPrinter.Text = setting.Printer;
                 // This overrides the single/both state that SelectPage set from PageLayout, so
                 // Duplex decides the final state.
                 if (setting.Duplex) {
