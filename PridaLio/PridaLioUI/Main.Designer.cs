@@ -86,8 +86,7 @@ namespace PridaLio.PridaLioUI {
      */
     public void SetHeaderPosition()
     {
-      System.Drawing.Point p = new System.Drawing.Point(this.Size.Width / 2, 0);
-      lblFilePath.Location = p;
+      lblFilePath.Location = new System.Drawing.Point(this.Size.Width / 2, 0);
     }
 
     private void Main_Resize(object sender, System.EventArgs e)
@@ -619,8 +618,7 @@ namespace PridaLio.PridaLioUI {
 
     private void Main_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
     {
-      string strKey = e.KeyCode.ToString();
-      LoadQuickScanProfile(strKey);
+      LoadQuickScanProfile(e.KeyCode.ToString());
     }
 
     /// <summary>

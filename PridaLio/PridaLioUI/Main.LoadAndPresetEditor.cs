@@ -260,11 +260,10 @@ namespace PridaLio.PridaLioUI {
         /// The text goes in LongText and ShortText stays empty.
         /// </summary>
         private object CreateNewItem(string text) {
-            var result = new Krypton.Toolkit.KryptonListItem() {
+            return new Krypton.Toolkit.KryptonListItem() {
                 ShortText = "",
                 LongText = text
             };
-            return result;
         }
         /// <summary>
         /// Copies a preset into the editing controls and remembers its button. Any exception, such
@@ -317,7 +316,6 @@ namespace PridaLio.PridaLioUI {
                 this.chkUserDocumentsDirectory.Checked = setting.UsersDocumentDirectory;
                 this.chkClipboard.Checked = setting.CopyToClipboard;
 
-                bool isAthena = GlobalFunctions.IsAthenaIntegration;
                 if (this.chkEmail.Checked) {
                     this.txtEmailAddress.Text = setting.EmailAddress;
                     this.txtEmailSubject.Enabled = true;

@@ -160,9 +160,7 @@ namespace PridaLio.PridaLioUI
             {
                 LanreviaSettingButton button;
                 button = (LanreviaSettingButton)((KryptonRibbonGroupTriple)grpQuickScanTypes.Items[i]).Items[0];
-                MenuItem menu;
-                menu = (MenuItem)sender;
-                if (button.Setting.Name == menu.Text)
+                if (button.Setting.Name == ((MenuItem)sender).Text)
                 {
                     button.PerformClick();
                 }
@@ -358,9 +356,7 @@ namespace PridaLio.PridaLioUI
         }
         void OnButtonClick(object sender, System.EventArgs e)
         {
-            LanreviaSettingButton button;
-            button = (LanreviaSettingButton)sender;
-            SelectButton(button);
+            SelectButton((LanreviaSettingButton)sender);
         }
         void SelectButton(LanreviaSettingButton button)
         {
@@ -598,7 +594,6 @@ namespace PridaLio.PridaLioUI
         }
         private void ResizeSalesPanel()
         {
-            Size sz = WorkspaceContainer.Panel2.ClientSize;
             pctLanreviaSales.SetBounds(0, 0, 0, 0);
         }
         private void pctLanreviaSales_Click(object sender, EventArgs e)
@@ -760,8 +755,7 @@ namespace PridaLio.PridaLioUI
             }
             else
             {
-                string tempPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonDocuments) + CommonStrings.LANREVIA_OUTPUT_FILE_PATH;
-                m_ManualSettings.Path = tempPath;
+                m_ManualSettings.Path = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonDocuments) + CommonStrings.LANREVIA_OUTPUT_FILE_PATH;
             }
 
             assembleManualScan(m_ManualSettings);

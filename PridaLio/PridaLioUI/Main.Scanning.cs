@@ -380,7 +380,6 @@ namespace PridaLio.PridaLioUI
                 cmbQuickScanSources.Enabled = true;
                 cmbManualSources.Enabled = true;
 
-                string strUploadError = ResourceManager.GetString("ERROR_SCANNING") + Environment.NewLine + "Cause: " + ex.ToString();
                 DrateVik.LogHandler.LogError(ex);
                 return false;
             }
