@@ -711,8 +711,8 @@ namespace PridaLio.PridaLioUI
         {
             try
             {
-                string __tmp = string.Empty;
-                string __dest = string.Empty;
+                string fileName = string.Empty;
+                string destPath = string.Empty;
                 currentDirectory = Path.GetDirectoryName(System.Reflection.Assembly.GetEntryAssembly().Location);
                 documentDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
                 // Profiles are copied from the program folder only when the Documents folder has
@@ -726,12 +726,12 @@ namespace PridaLio.PridaLioUI
 
                         foreach (string value in entries)
                         {
-                            __tmp = Path.GetFileName(value);
+                            fileName = Path.GetFileName(value);
                             if (fileEntries.Length == 0)
                             {
-                                __dest = Path.Combine(documentDirectory, __tmp);
+                                destPath = Path.Combine(documentDirectory, fileName);
                                 
-                                MyFileCopy(value, __dest, true);
+                                MyFileCopy(value, destPath, true);
                             }
                         }
                     }
@@ -742,12 +742,12 @@ namespace PridaLio.PridaLioUI
 
                     foreach (string value in entries)
                     {
-                        __tmp = Path.GetFileName(value);
+                        fileName = Path.GetFileName(value);
                         if (fileEntries.Length == 0)
                         {
-                            __dest = Path.Combine(documentDirectory, __tmp);
+                            destPath = Path.Combine(documentDirectory, fileName);
                             
-                            MyFileCopy(value, __dest, true);
+                            MyFileCopy(value, destPath, true);
                         }
                     }
                 }
@@ -796,8 +796,8 @@ namespace PridaLio.PridaLioUI
         {
             try
             {
-                string __tmp = string.Empty;
-                string __dest = string.Empty;
+                string fileName = string.Empty;
+                string destPath = string.Empty;
                 currentDirectory = Path.GetDirectoryName(System.Reflection.Assembly.GetEntryAssembly().Location);
                 documentDirectory = Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments);
                 documentDirectory = Path.Combine(documentDirectory, PridaLioConstants.PUBLIC_PRIDALIO_PRO);
@@ -813,13 +813,13 @@ namespace PridaLio.PridaLioUI
 
                             foreach (string value in entries)
                             {
-                                __tmp = Path.GetFileName(value);
+                                fileName = Path.GetFileName(value);
                                 if (fileEntries.Length == 0)
                                 {
-                                    __dest = Path.Combine(documentDirectory, __tmp);
+                                    destPath = Path.Combine(documentDirectory, fileName);
 
                                     //EVO-11652 - Applied File copy method.
-                                    MyFileCopy(value, __dest);
+                                    MyFileCopy(value, destPath);
                                 }
                             }
                         }
@@ -832,10 +832,10 @@ namespace PridaLio.PridaLioUI
 
                         foreach (string value in entries)
                         {
-                            __tmp = Path.GetFileName(value);
-                            __dest = Path.Combine(documentDirectory, __tmp);
+                            fileName = Path.GetFileName(value);
+                            destPath = Path.Combine(documentDirectory, fileName);
 
-                            MyFileCopy(value, __dest, true);
+                            MyFileCopy(value, destPath, true);
                         }
                     }
                 }
@@ -847,9 +847,9 @@ namespace PridaLio.PridaLioUI
 
                     foreach (string value in fileEntries)
                     {
-                        __tmp = Path.GetFileName(value);
-                        __dest = Path.Combine(documentDirectory, __tmp);
-                        MyFileCopy(value, __dest, true);
+                        fileName = Path.GetFileName(value);
+                        destPath = Path.Combine(documentDirectory, fileName);
+                        MyFileCopy(value, destPath, true);
                     }
                 }
             }
@@ -867,8 +867,8 @@ namespace PridaLio.PridaLioUI
         {
             try
             {
-                string __tmp = string.Empty;
-                string __dest = string.Empty;
+                string fileName = string.Empty;
+                string destPath = string.Empty;
                 documentDirectory = Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments);
                 documentDirectory = Path.Combine(documentDirectory, PridaLioConstants.PUBLIC_PRIDALIO_PRO);
 
@@ -878,11 +878,11 @@ namespace PridaLio.PridaLioUI
                     //Copy Config file when destination directory files and config files are not same 
                     if (Path.GetFileName(strSourceConfigFilePath) == PridaLioConstants.USER_CONFIG_FILE)
                     {
-                        __tmp = Path.GetFileName(strSourceConfigFilePath);
-                        __dest = Path.Combine(documentDirectory, __tmp);
+                        fileName = Path.GetFileName(strSourceConfigFilePath);
+                        destPath = Path.Combine(documentDirectory, fileName);
                         if (File.Exists(strSourceConfigFilePath))
                         {
-                            MyFileCopy(strSourceConfigFilePath, __dest, true);
+                            MyFileCopy(strSourceConfigFilePath, destPath, true);
                         }
                     }
 
@@ -893,11 +893,11 @@ namespace PridaLio.PridaLioUI
                     //Copy Config file when destination directory is not present 
                     if (Path.GetFileName(strSourceConfigFilePath) == PridaLioConstants.USER_CONFIG_FILE)
                     {
-                        __tmp = Path.GetFileName(strSourceConfigFilePath);
-                        __dest = Path.Combine(documentDirectory, __tmp);
+                        fileName = Path.GetFileName(strSourceConfigFilePath);
+                        destPath = Path.Combine(documentDirectory, fileName);
                         if (File.Exists(strSourceConfigFilePath))
                         {
-                            MyFileCopy(strSourceConfigFilePath, __dest, true);
+                            MyFileCopy(strSourceConfigFilePath, destPath, true);
                         }
                     }
                 }
@@ -939,15 +939,15 @@ namespace PridaLio.PridaLioUI
 
         /// <summary>
         /// This is the reverse direction: if a shared user.config exists, it overwrites the local
-        /// one at strSourceConfigFilePath. If the shared folder is missing, it is created, and
+        /// one at strLocalConfigFilePath. If the shared folder is missing, it is created, and
         /// there is nothing to copy.
         /// </summary>
-        private void CopyGlobalUserConfigSettingsToLocalUserConfigSettings(string strSourceConfigFilePath)    //Fix EVO-33
+        private void CopyGlobalUserConfigSettingsToLocalUserConfigSettings(string strLocalConfigFilePath)    //Fix EVO-33
         {
             try
             {
-                string __tmp = string.Empty;
-                string __dest = string.Empty;
+                string fileName = string.Empty;
+                string sharedConfigPath = string.Empty;
                 documentDirectory = Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments);
                 documentDirectory = Path.Combine(documentDirectory, PridaLioConstants.PUBLIC_PRIDALIO_PRO);
 
@@ -955,13 +955,13 @@ namespace PridaLio.PridaLioUI
                 {
                     string[] fileEntries = Directory.GetFiles(documentDirectory, PridaLioConstants.CONFIG_FILE_SEARCH_PATTERN);
                     //Copy Config file when destination directory files and config files are not same 
-                    if (Path.GetFileName(strSourceConfigFilePath) == PridaLioConstants.USER_CONFIG_FILE)
+                    if (Path.GetFileName(strLocalConfigFilePath) == PridaLioConstants.USER_CONFIG_FILE)
                     {
-                        __tmp = Path.GetFileName(strSourceConfigFilePath);
-                        __dest = Path.Combine(documentDirectory, __tmp);
-                        if (File.Exists(__dest))
+                        fileName = Path.GetFileName(strLocalConfigFilePath);
+                        sharedConfigPath = Path.Combine(documentDirectory, fileName);
+                        if (File.Exists(sharedConfigPath))
                         {
-                            MyFileCopy(__dest, strSourceConfigFilePath, true);
+                            MyFileCopy(sharedConfigPath, strLocalConfigFilePath, true);
                         }
                     }
                 }
@@ -969,13 +969,13 @@ namespace PridaLio.PridaLioUI
                 {
                     Directory.CreateDirectory(documentDirectory);
                     //Copy Config file when destination directory is not present 
-                    if (Path.GetFileName(strSourceConfigFilePath) == PridaLioConstants.USER_CONFIG_FILE)
+                    if (Path.GetFileName(strLocalConfigFilePath) == PridaLioConstants.USER_CONFIG_FILE)
                     {
-                        __tmp = Path.GetFileName(strSourceConfigFilePath);
-                        __dest = Path.Combine(documentDirectory, __tmp);
-                        if (File.Exists(__dest))
+                        fileName = Path.GetFileName(strLocalConfigFilePath);
+                        sharedConfigPath = Path.Combine(documentDirectory, fileName);
+                        if (File.Exists(sharedConfigPath))
                         {
-                            MyFileCopy(__dest, strSourceConfigFilePath, true);
+                            MyFileCopy(sharedConfigPath, strLocalConfigFilePath, true);
                         }
                     }
 
