@@ -168,8 +168,8 @@ namespace PridaLio.PridaLioUI {
     {
       try
       {
-        System.Text.RegularExpressions.Regex objAlphaNumeric = new System.Text.RegularExpressions.Regex(@"[\<\>\""\:\\\/\|\?\*]");
-        if (objAlphaNumeric.IsMatch(strName))
+        System.Text.RegularExpressions.Regex invalidCharacters = new System.Text.RegularExpressions.Regex(@"[\<\>\""\:\\\/\|\?\*]");
+        if (invalidCharacters.IsMatch(strName))
         {
           System.Windows.Forms.MessageBox.Show(PridaLio.CommonResource.TXT_INVALID_CHARACTERS);
           return false;
@@ -643,9 +643,9 @@ namespace PridaLio.PridaLioUI {
         {
           case nameof(System.Windows.Forms.Keys.F1):
             quickScanSettingsToBeSelected = m_Settings.Find(gs => gs.QuickFunctionKeyVal == PridaLio.PridaLioConstants.QS_HOTKEY_SCAN_1);
-            foreach (LanreviaSettingButton tr_btn in m_QuickSettingsButtons)
+            foreach (LanreviaSettingButton settingsButton in m_QuickSettingsButtons)
             {
-              if (tr_btn.TextLine1 == quickScanSettingsToBeSelected?.Name)
+              if (settingsButton.TextLine1 == quickScanSettingsToBeSelected?.Name)
               {
                 selectButton = qSButtons.Find(s => s.TextLine1 == quickScanSettingsToBeSelected.Name);
                 if (!selectButton.Checked)
@@ -659,9 +659,9 @@ namespace PridaLio.PridaLioUI {
             break;
           case nameof(System.Windows.Forms.Keys.F2):
             quickScanSettingsToBeSelected = m_Settings.Find(gs => gs.QuickFunctionKeyVal == PridaLio.PridaLioConstants.QS_HOTKEY_SCAN_2);
-            foreach (LanreviaSettingButton tr_btn in m_QuickSettingsButtons)
+            foreach (LanreviaSettingButton settingsButton in m_QuickSettingsButtons)
             {
-              if (tr_btn.TextLine1 == quickScanSettingsToBeSelected?.Name)
+              if (settingsButton.TextLine1 == quickScanSettingsToBeSelected?.Name)
               {
                 selectButton = qSButtons.Find(s => s.TextLine1 == quickScanSettingsToBeSelected.Name);
                 if (!selectButton.Checked)
@@ -675,9 +675,9 @@ namespace PridaLio.PridaLioUI {
             break;
           case nameof(System.Windows.Forms.Keys.F3):
             quickScanSettingsToBeSelected = m_Settings.Find(gs => gs.QuickFunctionKeyVal == PridaLio.PridaLioConstants.QS_HOTKEY_SCAN_3);
-            foreach (LanreviaSettingButton tr_btn in m_QuickSettingsButtons)
+            foreach (LanreviaSettingButton settingsButton in m_QuickSettingsButtons)
             {
-              if (tr_btn.TextLine1 == quickScanSettingsToBeSelected?.Name)
+              if (settingsButton.TextLine1 == quickScanSettingsToBeSelected?.Name)
               {
                 selectButton = qSButtons.Find(s => s.TextLine1 == quickScanSettingsToBeSelected.Name);
                 if (!selectButton.Checked)
@@ -691,9 +691,9 @@ namespace PridaLio.PridaLioUI {
             break;
           case nameof(System.Windows.Forms.Keys.F4):
             quickScanSettingsToBeSelected = m_Settings.Find(gs => gs.QuickFunctionKeyVal == PridaLio.PridaLioConstants.QS_HOTKEY_SCAN_4);
-            foreach (LanreviaSettingButton tr_btn in m_QuickSettingsButtons)
+            foreach (LanreviaSettingButton settingsButton in m_QuickSettingsButtons)
             {
-              if (tr_btn.TextLine1 == quickScanSettingsToBeSelected?.Name)
+              if (settingsButton.TextLine1 == quickScanSettingsToBeSelected?.Name)
               {
                 selectButton = qSButtons.Find(s => s.TextLine1 == quickScanSettingsToBeSelected.Name);
                 if (!selectButton.Checked)

@@ -177,8 +177,8 @@ namespace PridaLio.PridaLioUI {
                 // The list is cleared first so that repeated loads do not add duplicate printers.
                 if (cmbPrinter.Items.Count > 0) cmbPrinter.Items.Clear();
                 if (System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count > 0) {
-                    foreach (string installedPrinters in System.Drawing.Printing.PrinterSettings.InstalledPrinters) {
-                        cmbPrinter.Items.Add(installedPrinters);
+                    foreach (string printerName in System.Drawing.Printing.PrinterSettings.InstalledPrinters) {
+                        cmbPrinter.Items.Add(printerName);
                     }
                 }
                 if (GlobalFunctions.Is2DBarcode) this.SetDatabaseTab();
@@ -217,8 +217,8 @@ namespace PridaLio.PridaLioUI {
                 // Passing nulls runs the resize layout once for the initial size.
                 this.Main_Resize(null, null);
                 this.Refresh();
-                bool m_Floating = false;
-                // m_Floating starts false and is set only through the ref argument.
+                bool floating = false;
+                // floating starts false and is set only through the ref argument.
                 GlobalFunctions.PopulateSources(
                     this.m_Scanner,
                     this.cmbQuickScanSources,
@@ -232,18 +232,18 @@ namespace PridaLio.PridaLioUI {
   .
   GetStringCS(Helper.GetString(15302))
 ,
-                    ref m_Floating);
-                if (m_Floating) this.ShowRecommendationFormIfNotCacheToDisk();
+                    ref floating);
+                if (floating) this.ShowRecommendationFormIfNotCacheToDisk();
                 this.Refresh();
                 // The handle is read after Show, so the window already exists when it is passed on
                 // below.
                 this.m_hwnd = this.Handle;
-                int m = GlobalFunctions.GetTWAINWindow();
+                int twainWindow = GlobalFunctions.GetTWAINWindow();
                 // Any nonzero window value is shown to the user as a plain number.
-                if (m != 0) System.Windows.Forms.MessageBox.Show(m.ToString());
+                if (twainWindow != 0) System.Windows.Forms.MessageBox.Show(twainWindow.ToString());
                 // The parent window is set before the scanner-licence check, which may end the
                 // process.
-                this.m_Scanner.SetParentWindow(this, m);
+                this.m_Scanner.SetParentWindow(this, twainWindow);
                 // Environment.Exit ends the process at once, so the quick scans are not assembled
                 // and the settings are not saved on this path.
                 if (this.IsNoScannerAndFloatingLicenseExits())

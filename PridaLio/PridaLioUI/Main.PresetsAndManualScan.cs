@@ -403,18 +403,18 @@ namespace PridaLio.PridaLioUI
             {
                 for (int i = 0; i < m_QuickSettingsButtons.Count; i++)
                 {
-                    LanreviaSettingButton buttonTemp;
-                    buttonTemp = m_QuickSettingsButtons[i];
-                    if (buttonTemp != button)
+                    LanreviaSettingButton settingsButton;
+                    settingsButton = m_QuickSettingsButtons[i];
+                    if (settingsButton != button)
                     {
                         // Before switching away from a checked settings button, the user is asked
                         // whether to keep unsaved edits on the preset being left.
-                        if (buttonTemp.Checked)
+                        if (settingsButton.Checked)
                         {
-                            CheckIfQSChanged(buttonTemp);
+                            CheckIfQSChanged(settingsButton);
                         }
-                        buttonTemp.Checked = false;
-                        buttonTemp.Setting.SettingsSelected = false;
+                        settingsButton.Checked = false;
+                        settingsButton.Setting.SettingsSelected = false;
                     }
                 }
                 button.Checked = true;
@@ -424,18 +424,18 @@ namespace PridaLio.PridaLioUI
             }
         }
 
-        private void CheckIfQSChanged(LanreviaSettingButton settings)
+        private void CheckIfQSChanged(LanreviaSettingButton button)
         {
             // The edits are applied to a copy first, and only the Dirty flag of that copy is
             // checked. The real setting changes only if the user answers Yes.
-            QuickScanSettings Newsettings = new QuickScanSettings(settings.Setting);
-            TransferQuickScan(Newsettings);
-            if (Newsettings.Dirty)
+            QuickScanSettings editedCopy = new QuickScanSettings(button.Setting);
+            TransferQuickScan(editedCopy);
+            if (editedCopy.Dirty)
             {
                 if (System.Windows.Forms.MessageBox.Show(ResourceManager.GetString("CheckSettingBoxText"),
                        ResourceManager.GetString("CheckSettingBoxTitle"), System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
                 {
-                    TransferQuickScan(settings.Setting);
+                    TransferQuickScan(button.Setting);
                     ChangeButtonIcons();
                 }
             }

@@ -528,7 +528,7 @@ namespace PridaLio.PridaLioUI
         {
             bool bSimulateScanner = PridaLioSettingsUtility.GetBoolCS("SIMULATE_SCANNER");
             bool bHasOne = true;
-            string strMsg = "";
+            string strSourceName = "";
 
             if (qs)
             {
@@ -538,7 +538,7 @@ namespace PridaLio.PridaLioUI
                 }
                 else
                 {
-                    strMsg = cmbQuickScanSources.Text;
+                    strSourceName = cmbQuickScanSources.Text;
                 }
             }
             else
@@ -549,7 +549,7 @@ namespace PridaLio.PridaLioUI
                 }
                 else
                 {
-                    strMsg = cmbManualSources.Text;
+                    strSourceName = cmbManualSources.Text;
                 }
             }
 
@@ -572,7 +572,7 @@ namespace PridaLio.PridaLioUI
             }
             else
             {
-                if (!m_Scanner.isScannerConnected(strMsg))
+                if (!m_Scanner.isScannerConnected(strSourceName))
                 {
                     MessageBox.Show(ResourceManager.GetString("SCANNER_NOT_CONNECTED"));
                     return false;
@@ -921,14 +921,14 @@ namespace PridaLio.PridaLioUI
 
                     if (m_SelectedQuickSettingButton != null)
                     {
-                        QuickScanSettings newPage = new QuickScanSettings(m_SelectedQuickSettingButton.Setting);
-                        m_Settings.Add(newPage);
-                        TransferQuickScan(newPage);
+                        QuickScanSettings newSetting = new QuickScanSettings(m_SelectedQuickSettingButton.Setting);
+                        m_Settings.Add(newSetting);
+                        TransferQuickScan(newSetting);
                         // Both dirty flags are cleared so that CheckForScanSettingChanged finds
                         // nothing to save for either setting.
                         m_SelectedQuickSettingButton.Setting.Dirty = false;
                         SelectQuickScan(m_SelectedQuickSettingButton);
-                        newPage.Dirty = false;
+                        newSetting.Dirty = false;
                         CheckForScanSettingChanged();
                         AddChangeQS(true);
                     }

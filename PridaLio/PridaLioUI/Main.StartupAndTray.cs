@@ -469,8 +469,8 @@ namespace PridaLio.PridaLioUI
                 // the modifier flags in the low word. For example, lParam 0x00700002 gives 0x70,
                 // which is Keys.F1, and the modifier word is dropped. The key name, such as "F1",
                 // is what identifies the quick scan profile.
-                Keys strQuickScanHotKey = (Keys)(((int)m.LParam >> 16) & 0xFFFF);
-                LoadQuickScanProfile(strQuickScanHotKey.ToString());
+                Keys hotKey = (Keys)(((int)m.LParam >> 16) & 0xFFFF);
+                LoadQuickScanProfile(hotKey.ToString());
             }
             // The message is sent by a later instance to raise this one. Invoke runs ShowInWindow
             // on the UI thread.
