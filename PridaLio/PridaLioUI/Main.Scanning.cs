@@ -251,7 +251,7 @@ namespace PridaLio.PridaLioUI
                 {
                     if (!m_blnKioskStarted)
                     {
-                        if (PridaLioSettingsUtility.GetBoolCS("KIOSK_ON_STARTUP"))
+                        if (PridaLioSettingsUtility.GetBoolCS(PridaLioConstants.LBL_START_KIOSK))
                         {
                             chkQuickScanKiosk.Checked = true;
                             // The connection check is skipped here; DoAutoScan performs it.
@@ -360,7 +360,7 @@ namespace PridaLio.PridaLioUI
             {
                 cmbQuickScanSources.Enabled = false;
                 cmbManualSources.Enabled = false;
-                m_Scanner.ScanEvery = PridaLioSettingsUtility.GetIntCS("DELAY_SCANNING");
+                m_Scanner.ScanEvery = PridaLioSettingsUtility.GetIntCS(PridaLioConstants.LBL_AUTO_SCAN);
                 
                 if (m_Scanner.OpenSource(setting)) 
                 {
@@ -526,7 +526,7 @@ namespace PridaLio.PridaLioUI
         /// </summary>
         private bool readyToScan(bool qs)
         {
-            bool bSimulateScanner = PridaLioSettingsUtility.GetBoolCS("SIMULATE_SCANNER");
+            bool bSimulateScanner = PridaLioSettingsUtility.GetBoolCS(PridaLioConstants.LBL_SKIP_TWAIN_CHECK);
             bool bHasOne = true;
             string strSourceName = "";
 
