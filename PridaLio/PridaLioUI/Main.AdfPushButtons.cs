@@ -26,20 +26,20 @@ namespace PridaLio.PridaLioUI
         /// </summary>
         private void DetermineADFQuickScanEvent()
         {
-            int adfPushBId = -1;
+            int quickScanIndex = -1;
 
             if (File.Exists(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments), GlobalClassFile.PushButtonEventIni)) && m_Scanner.CurrentSource == CommonFunctions.ADF21)
             {
                 // The stored button number is one-based and the quick-scan index is zero-based, so
                 // button 1 selects profile 0.
-                adfPushBId = GlobalFunctions.ReadPushButtonEvent(GlobalClassFile.PushButtonEventIni, "") - 1;
-                SetQuickScan(adfPushBId);
+                quickScanIndex = GlobalFunctions.ReadPushButtonEvent(GlobalClassFile.PushButtonEventIni, "") - 1;
+                SetQuickScan(quickScanIndex);
                 return;
             }
             else if (File.Exists(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments), GlobalClassFile.PushButtonEventIniForWia3)) && m_Scanner.CurrentSource == CommonFunctions.ADFUI)
             {
-                adfPushBId = GlobalFunctions.ReadPushButtonEvent(GlobalClassFile.PushButtonEventIniForWia3, "") - 1;
-                SetQuickScan(adfPushBId);
+                quickScanIndex = GlobalFunctions.ReadPushButtonEvent(GlobalClassFile.PushButtonEventIniForWia3, "") - 1;
+                SetQuickScan(quickScanIndex);
                 return;
             }
 
@@ -66,8 +66,8 @@ namespace PridaLio.PridaLioUI
                 }
                 else
                 {
-                    adfPushBId = GlobalFunctions.ReadPushButtonEvent(GlobalClassFile.PushButtonEventIniForWia, fileLocation) - 1;
-                    SetQuickScan(adfPushBId);
+                    quickScanIndex = GlobalFunctions.ReadPushButtonEvent(GlobalClassFile.PushButtonEventIniForWia, fileLocation) - 1;
+                    SetQuickScan(quickScanIndex);
                 }
             }
         }
