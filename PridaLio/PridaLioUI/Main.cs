@@ -392,7 +392,7 @@ namespace PridaLio.PridaLioUI {
                 // The backup folder sits beside the settings file, so it follows the settings
                 // location, whatever that is for the user.
                 strAppFolder = Path.Combine(strAppFolder, FolderName.FolderNewBackUp);
-                string strDestinationPath = Path.Combine(strAppFolder, PridaLioApp.DefaultConfigFilename); ;
+                string strDestinationPath = Path.Combine(strAppFolder, PridaLioApp.DefaultConfigFilename);
                 // A folder that did not exist has nothing to clear, so the copy is done straight
                 // away. CreateDirectory itself is outside the try, so a failure to create the
                 // folder goes to the caller.
