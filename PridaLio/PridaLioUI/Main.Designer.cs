@@ -86,8 +86,7 @@ namespace PridaLio.PridaLioUI {
      */
     public void SetHeaderPosition()
     {
-      System.Drawing.Point p = new System.Drawing.Point(this.Size.Width / 2, 0);
-      lblFilePath.Location = p;
+      lblFilePath.Location = new System.Drawing.Point(this.Size.Width / 2, 0);
     }
 
     private void Main_Resize(object sender, System.EventArgs e)
@@ -169,8 +168,8 @@ namespace PridaLio.PridaLioUI {
     {
       try
       {
-        System.Text.RegularExpressions.Regex objAlphaNumeric = new System.Text.RegularExpressions.Regex(@"[\<\>\""\:\\\/\|\?\*]");
-        if (objAlphaNumeric.IsMatch(strName))
+        System.Text.RegularExpressions.Regex invalidCharacters = new System.Text.RegularExpressions.Regex(@"[\<\>\""\:\\\/\|\?\*]");
+        if (invalidCharacters.IsMatch(strName))
         {
           System.Windows.Forms.MessageBox.Show(PridaLio.CommonResource.TXT_INVALID_CHARACTERS);
           return false;
@@ -619,8 +618,7 @@ namespace PridaLio.PridaLioUI {
 
     private void Main_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
     {
-      string strKey = e.KeyCode.ToString();
-      LoadQuickScanProfile(strKey);
+      LoadQuickScanProfile(e.KeyCode.ToString());
     }
 
     /// <summary>
@@ -645,9 +643,9 @@ namespace PridaLio.PridaLioUI {
         {
           case nameof(System.Windows.Forms.Keys.F1):
             quickScanSettingsToBeSelected = m_Settings.Find(gs => gs.QuickFunctionKeyVal == PridaLio.PridaLioConstants.QS_HOTKEY_SCAN_1);
-            foreach (LanreviaSettingButton tr_btn in m_QuickSettingsButtons)
+            foreach (LanreviaSettingButton settingsButton in m_QuickSettingsButtons)
             {
-              if (tr_btn.TextLine1 == quickScanSettingsToBeSelected?.Name)
+              if (settingsButton.TextLine1 == quickScanSettingsToBeSelected?.Name)
               {
                 selectButton = qSButtons.Find(s => s.TextLine1 == quickScanSettingsToBeSelected.Name);
                 if (!selectButton.Checked)
@@ -661,9 +659,9 @@ namespace PridaLio.PridaLioUI {
             break;
           case nameof(System.Windows.Forms.Keys.F2):
             quickScanSettingsToBeSelected = m_Settings.Find(gs => gs.QuickFunctionKeyVal == PridaLio.PridaLioConstants.QS_HOTKEY_SCAN_2);
-            foreach (LanreviaSettingButton tr_btn in m_QuickSettingsButtons)
+            foreach (LanreviaSettingButton settingsButton in m_QuickSettingsButtons)
             {
-              if (tr_btn.TextLine1 == quickScanSettingsToBeSelected?.Name)
+              if (settingsButton.TextLine1 == quickScanSettingsToBeSelected?.Name)
               {
                 selectButton = qSButtons.Find(s => s.TextLine1 == quickScanSettingsToBeSelected.Name);
                 if (!selectButton.Checked)
@@ -677,9 +675,9 @@ namespace PridaLio.PridaLioUI {
             break;
           case nameof(System.Windows.Forms.Keys.F3):
             quickScanSettingsToBeSelected = m_Settings.Find(gs => gs.QuickFunctionKeyVal == PridaLio.PridaLioConstants.QS_HOTKEY_SCAN_3);
-            foreach (LanreviaSettingButton tr_btn in m_QuickSettingsButtons)
+            foreach (LanreviaSettingButton settingsButton in m_QuickSettingsButtons)
             {
-              if (tr_btn.TextLine1 == quickScanSettingsToBeSelected?.Name)
+              if (settingsButton.TextLine1 == quickScanSettingsToBeSelected?.Name)
               {
                 selectButton = qSButtons.Find(s => s.TextLine1 == quickScanSettingsToBeSelected.Name);
                 if (!selectButton.Checked)
@@ -693,9 +691,9 @@ namespace PridaLio.PridaLioUI {
             break;
           case nameof(System.Windows.Forms.Keys.F4):
             quickScanSettingsToBeSelected = m_Settings.Find(gs => gs.QuickFunctionKeyVal == PridaLio.PridaLioConstants.QS_HOTKEY_SCAN_4);
-            foreach (LanreviaSettingButton tr_btn in m_QuickSettingsButtons)
+            foreach (LanreviaSettingButton settingsButton in m_QuickSettingsButtons)
             {
-              if (tr_btn.TextLine1 == quickScanSettingsToBeSelected?.Name)
+              if (settingsButton.TextLine1 == quickScanSettingsToBeSelected?.Name)
               {
                 selectButton = qSButtons.Find(s => s.TextLine1 == quickScanSettingsToBeSelected.Name);
                 if (!selectButton.Checked)

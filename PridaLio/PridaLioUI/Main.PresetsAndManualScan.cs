@@ -72,7 +72,7 @@ namespace PridaLio.PridaLioUI
         {
             int i;
             // The list mirrors the group the callers emptied: no button of an earlier build stays in it.
-            (groupType == 1 ? m_QuickScanButtons : m_QuickSettingsButtons).Clear();
+            (groupType == GRP_SCAN ? m_QuickScanButtons : m_QuickSettingsButtons).Clear();
             for (i = 0; i < m_Settings.Count; i++)
             {
                 // A setting with the reserved manual-scan name gets no ribbon button. Its values
@@ -93,7 +93,7 @@ namespace PridaLio.PridaLioUI
                     // With groupType 1 the setting goes to the quick-scan list and follows
                     // ScanSelected. With groupType 2 it goes to the settings list and follows
                     // SettingsSelected. The same setting object is shared by both lists.
-                    if (groupType == 1)
+                    if (groupType == GRP_SCAN)
                     {
                         m_QuickScanButtons.Add(button);
                         if (m_Settings[i].ScanSelected)
@@ -101,7 +101,7 @@ namespace PridaLio.PridaLioUI
                             SelectButton(button);
                         }
                     }
-                    if (groupType == 2)
+                    if (groupType == GRP_SETTINGS)
                     {
                         m_QuickSettingsButtons.Add(button);
                         if (m_Settings[i].SettingsSelected)
@@ -160,9 +160,7 @@ namespace PridaLio.PridaLioUI
             {
                 LanreviaSettingButton button;
                 button = (LanreviaSettingButton)((KryptonRibbonGroupTriple)grpQuickScanTypes.Items[i]).Items[0];
-                MenuItem menu;
-                menu = (MenuItem)sender;
-                if (button.Setting.Name == menu.Text)
+                if (button.Setting.Name == ((MenuItem)sender).Text)
                 {
                     button.PerformClick();
                 }
@@ -358,13 +356,11 @@ namespace PridaLio.PridaLioUI
         }
         void OnButtonClick(object sender, System.EventArgs e)
         {
-            LanreviaSettingButton button;
-            button = (LanreviaSettingButton)sender;
-            SelectButton(button);
+            SelectButton((LanreviaSettingButton)sender);
         }
         void SelectButton(LanreviaSettingButton button)
         {
-            if (button.GroupType == 1)
+            if (button.GroupType == GRP_SCAN)
             {
                 bool autoScan;
                 autoScan = false;
@@ -403,22 +399,22 @@ namespace PridaLio.PridaLioUI
 
                 checkQuickScanMenu();
             }
-            else if (button.GroupType == 2)
+            else if (button.GroupType == GRP_SETTINGS)
             {
                 for (int i = 0; i < m_QuickSettingsButtons.Count; i++)
                 {
-                    LanreviaSettingButton buttonTemp;
-                    buttonTemp = m_QuickSettingsButtons[i];
-                    if (buttonTemp != button)
+                    LanreviaSettingButton settingsButton;
+                    settingsButton = m_QuickSettingsButtons[i];
+                    if (settingsButton != button)
                     {
                         // Before switching away from a checked settings button, the user is asked
                         // whether to keep unsaved edits on the preset being left.
-                        if (buttonTemp.Checked)
+                        if (settingsButton.Checked)
                         {
-                            CheckIfQSChanged(buttonTemp);
+                            CheckIfQSChanged(settingsButton);
                         }
-                        buttonTemp.Checked = false;
-                        buttonTemp.Setting.SettingsSelected = false;
+                        settingsButton.Checked = false;
+                        settingsButton.Setting.SettingsSelected = false;
                     }
                 }
                 button.Checked = true;
@@ -428,18 +424,18 @@ namespace PridaLio.PridaLioUI
             }
         }
 
-        private void CheckIfQSChanged(LanreviaSettingButton settings)
+        private void CheckIfQSChanged(LanreviaSettingButton button)
         {
             // The edits are applied to a copy first, and only the Dirty flag of that copy is
             // checked. The real setting changes only if the user answers Yes.
-            QuickScanSettings Newsettings = new QuickScanSettings(settings.Setting);
-            TransferQuickScan(Newsettings);
-            if (Newsettings.Dirty)
+            QuickScanSettings editedCopy = new QuickScanSettings(button.Setting);
+            TransferQuickScan(editedCopy);
+            if (editedCopy.Dirty)
             {
                 if (System.Windows.Forms.MessageBox.Show(ResourceManager.GetString("CheckSettingBoxText"),
                        ResourceManager.GetString("CheckSettingBoxTitle"), System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
                 {
-                    TransferQuickScan(settings.Setting);
+                    TransferQuickScan(button.Setting);
                     ChangeButtonIcons();
                 }
             }
@@ -598,7 +594,6 @@ namespace PridaLio.PridaLioUI
         }
         private void ResizeSalesPanel()
         {
-            Size sz = WorkspaceContainer.Panel2.ClientSize;
             pctLanreviaSales.SetBounds(0, 0, 0, 0);
         }
         private void pctLanreviaSales_Click(object sender, EventArgs e)
@@ -760,8 +755,7 @@ namespace PridaLio.PridaLioUI
             }
             else
             {
-                string tempPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonDocuments) + CommonStrings.LANREVIA_OUTPUT_FILE_PATH;
-                m_ManualSettings.Path = tempPath;
+                m_ManualSettings.Path = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonDocuments) + CommonStrings.LANREVIA_OUTPUT_FILE_PATH;
             }
 
             assembleManualScan(m_ManualSettings);

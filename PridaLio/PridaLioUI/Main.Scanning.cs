@@ -251,7 +251,7 @@ namespace PridaLio.PridaLioUI
                 {
                     if (!m_blnKioskStarted)
                     {
-                        if (PridaLioSettingsUtility.GetBoolCS("KIOSK_ON_STARTUP"))
+                        if (PridaLioSettingsUtility.GetBoolCS(PridaLioConstants.LBL_START_KIOSK))
                         {
                             chkQuickScanKiosk.Checked = true;
                             // The connection check is skipped here; DoAutoScan performs it.
@@ -360,7 +360,7 @@ namespace PridaLio.PridaLioUI
             {
                 cmbQuickScanSources.Enabled = false;
                 cmbManualSources.Enabled = false;
-                m_Scanner.ScanEvery = PridaLioSettingsUtility.GetIntCS("DELAY_SCANNING");
+                m_Scanner.ScanEvery = PridaLioSettingsUtility.GetIntCS(PridaLioConstants.LBL_AUTO_SCAN);
                 
                 if (m_Scanner.OpenSource(setting)) 
                 {
@@ -380,7 +380,6 @@ namespace PridaLio.PridaLioUI
                 cmbQuickScanSources.Enabled = true;
                 cmbManualSources.Enabled = true;
 
-                string strUploadError = ResourceManager.GetString("ERROR_SCANNING") + Environment.NewLine + "Cause: " + ex.ToString();
                 DrateVik.LogHandler.LogError(ex);
                 return false;
             }
@@ -527,9 +526,9 @@ namespace PridaLio.PridaLioUI
         /// </summary>
         private bool readyToScan(bool qs)
         {
-            bool bSimulateScanner = PridaLioSettingsUtility.GetBoolCS("SIMULATE_SCANNER");
+            bool bSimulateScanner = PridaLioSettingsUtility.GetBoolCS(PridaLioConstants.LBL_SKIP_TWAIN_CHECK);
             bool bHasOne = true;
-            string strMsg = "";
+            string strSourceName = "";
 
             if (qs)
             {
@@ -539,7 +538,7 @@ namespace PridaLio.PridaLioUI
                 }
                 else
                 {
-                    strMsg = cmbQuickScanSources.Text;
+                    strSourceName = cmbQuickScanSources.Text;
                 }
             }
             else
@@ -550,7 +549,7 @@ namespace PridaLio.PridaLioUI
                 }
                 else
                 {
-                    strMsg = cmbManualSources.Text;
+                    strSourceName = cmbManualSources.Text;
                 }
             }
 
@@ -573,7 +572,7 @@ namespace PridaLio.PridaLioUI
             }
             else
             {
-                if (!m_Scanner.isScannerConnected(strMsg))
+                if (!m_Scanner.isScannerConnected(strSourceName))
                 {
                     MessageBox.Show(ResourceManager.GetString("SCANNER_NOT_CONNECTED"));
                     return false;
@@ -922,14 +921,14 @@ namespace PridaLio.PridaLioUI
 
                     if (m_SelectedQuickSettingButton != null)
                     {
-                        QuickScanSettings newPage = new QuickScanSettings(m_SelectedQuickSettingButton.Setting);
-                        m_Settings.Add(newPage);
-                        TransferQuickScan(newPage);
+                        QuickScanSettings newSetting = new QuickScanSettings(m_SelectedQuickSettingButton.Setting);
+                        m_Settings.Add(newSetting);
+                        TransferQuickScan(newSetting);
                         // Both dirty flags are cleared so that CheckForScanSettingChanged finds
                         // nothing to save for either setting.
                         m_SelectedQuickSettingButton.Setting.Dirty = false;
                         SelectQuickScan(m_SelectedQuickSettingButton);
-                        newPage.Dirty = false;
+                        newSetting.Dirty = false;
                         CheckForScanSettingChanged();
                         AddChangeQS(true);
                     }
@@ -960,8 +959,8 @@ namespace PridaLio.PridaLioUI
                 }
                 isSubMenuAdded = false;
             }
-            AssembleTypeButtons(grpQuickScanTypes, ResourceManager.GetString("QUICKSCANS"), 1); 
-            AssembleTypeButtons(grpQuickSettings, ResourceManager.GetString("SETTINGS"), 2); 
+            AssembleTypeButtons(grpQuickScanTypes, ResourceManager.GetString("QUICKSCANS"), GRP_SCAN); 
+            AssembleTypeButtons(grpQuickSettings, ResourceManager.GetString("SETTINGS"), GRP_SETTINGS); 
         }
 
         private void btnDelete_Click(object sender, EventArgs e)
@@ -996,8 +995,8 @@ namespace PridaLio.PridaLioUI
                             trayMenu.MenuItems[0].MenuItems.Clear();
                         }
                         isSubMenuAdded = false;
-                        AssembleTypeButtons(grpQuickScanTypes, ResourceManager.GetString("QUICKSCANS"), 1); 
-                        AssembleTypeButtons(grpQuickSettings, ResourceManager.GetString("SETTINGS"), 2);
+                        AssembleTypeButtons(grpQuickScanTypes, ResourceManager.GetString("QUICKSCANS"), GRP_SCAN); 
+                        AssembleTypeButtons(grpQuickSettings, ResourceManager.GetString("SETTINGS"), GRP_SETTINGS);
                     }
                 }
             }

@@ -155,9 +155,9 @@ namespace PridaLio.PridaLioUI {
                 this.cboManualAngle.Items.Add(Helper.GetString(37986));
                 this.cboManualAngle.Items.Add(Helper.GetString(37998));
                 this.cboManualAngle.SelectedIndex = 0;
-                this.AssembleTypeButtons(this.grpQuickScanTypes, this.ResourceManager.GetString(Helper.GetString(7380)), 1);
+                this.AssembleTypeButtons(this.grpQuickScanTypes, this.ResourceManager.GetString(Helper.GetString(7380)), GRP_SCAN);
                 this.tabQuickScanSettings.SelectedIndex = 0;
-                this.AssembleTypeButtons(this.grpQuickSettings, this.ResourceManager.GetString(Helper.GetString(7118)), 2);
+                this.AssembleTypeButtons(this.grpQuickSettings, this.ResourceManager.GetString(Helper.GetString(7118)), GRP_SETTINGS);
                 this.ShowPanels();
                 this.WorkspaceContainer.SplitterDistance = 
   PridaLio
@@ -177,8 +177,8 @@ namespace PridaLio.PridaLioUI {
                 // The list is cleared first so that repeated loads do not add duplicate printers.
                 if (cmbPrinter.Items.Count > 0) cmbPrinter.Items.Clear();
                 if (System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count > 0) {
-                    foreach (string installedPrinters in System.Drawing.Printing.PrinterSettings.InstalledPrinters) {
-                        cmbPrinter.Items.Add(installedPrinters);
+                    foreach (string printerName in System.Drawing.Printing.PrinterSettings.InstalledPrinters) {
+                        cmbPrinter.Items.Add(printerName);
                     }
                 }
                 if (GlobalFunctions.Is2DBarcode) this.SetDatabaseTab();
@@ -217,8 +217,8 @@ namespace PridaLio.PridaLioUI {
                 // Passing nulls runs the resize layout once for the initial size.
                 this.Main_Resize(null, null);
                 this.Refresh();
-                bool m_Floating = false;
-                // m_Floating starts false and is set only through the ref argument.
+                bool floating = false;
+                // floating starts false and is set only through the ref argument.
                 GlobalFunctions.PopulateSources(
                     this.m_Scanner,
                     this.cmbQuickScanSources,
@@ -232,18 +232,18 @@ namespace PridaLio.PridaLioUI {
   .
   GetStringCS(Helper.GetString(15302))
 ,
-                    ref m_Floating);
-                if (m_Floating) this.ShowRecommendationFormIfNotCacheToDisk();
+                    ref floating);
+                if (floating) this.ShowRecommendationFormIfNotCacheToDisk();
                 this.Refresh();
                 // The handle is read after Show, so the window already exists when it is passed on
                 // below.
                 this.m_hwnd = this.Handle;
-                int m = GlobalFunctions.GetTWAINWindow();
+                int twainWindow = GlobalFunctions.GetTWAINWindow();
                 // Any nonzero window value is shown to the user as a plain number.
-                if (m != 0) System.Windows.Forms.MessageBox.Show(m.ToString());
+                if (twainWindow != 0) System.Windows.Forms.MessageBox.Show(twainWindow.ToString());
                 // The parent window is set before the scanner-licence check, which may end the
                 // process.
-                this.m_Scanner.SetParentWindow(this, m);
+                this.m_Scanner.SetParentWindow(this, twainWindow);
                 // Environment.Exit ends the process at once, so the quick scans are not assembled
                 // and the settings are not saved on this path.
                 if (this.IsNoScannerAndFloatingLicenseExits())
@@ -260,11 +260,10 @@ namespace PridaLio.PridaLioUI {
         /// The text goes in LongText and ShortText stays empty.
         /// </summary>
         private object CreateNewItem(string text) {
-            var result = new Krypton.Toolkit.KryptonListItem() {
+            return new Krypton.Toolkit.KryptonListItem() {
                 ShortText = "",
                 LongText = text
             };
-            return result;
         }
         /// <summary>
         /// Copies a preset into the editing controls and remembers its button. Any exception, such
@@ -282,7 +281,7 @@ namespace PridaLio.PridaLioUI {
                 this.SelectColor(setting);
                 this.lstDPI.SelectedIndex = setting.DPI;
                 this.lstLayout.SelectedIndex = setting.Layout;
-                this.txtImageName.Text = (string)setting.ImageName;
+                this.txtImageName.Text = setting.ImageName;
                 this.SelectFileFormat(setting);
                 this.SelectFileExtension(setting);
                 this.SelectPageLayout(setting);
@@ -301,35 +300,34 @@ namespace PridaLio.PridaLioUI {
                 this.btnRowsColumns.Checked = setting.UseRowsCols;
                 this.chkAutoAddPages.Checked = setting.AutoAddPages;
                 this.chkAnalyzeBarcode.Checked = setting.PerformBarcode2d;
-                this.chkDatabase.Checked = (bool)setting.Barcode2dDatabase;
-                this.chkDisplay.Checked = (bool)setting.Barcode2dDisplay;
-                this.chkCsv.Checked = (bool)setting.Barcode2dCsv;
-                this.chkFaceDetection.Checked = (bool)setting.Barcode2dFaceDetect;
+                this.chkDatabase.Checked = setting.Barcode2dDatabase;
+                this.chkDisplay.Checked = setting.Barcode2dDisplay;
+                this.chkCsv.Checked = setting.Barcode2dCsv;
+                this.chkFaceDetection.Checked = setting.Barcode2dFaceDetect;
                 this.chkDetect2DBarcodesOnly.Checked = setting.Detect2dBarcodesOnly;
                 this.chkFaceImgSizeOppBarcodeSide.Checked = setting.FaceImgSizeOppBarcodeSide;
 
                 this.chkNoLimit.Checked = setting.NoLimit;
-                this.lblSavePath.Text = (string)setting.Path;
-                this.chkUserDocumentsDirectory.Checked = (bool)setting.UsersDocumentDirectory;
+                this.lblSavePath.Text = setting.Path;
+                this.chkUserDocumentsDirectory.Checked = setting.UsersDocumentDirectory;
                 this.chkAutoPrint.Checked = setting.AutoPrint;
                 this.chkFTPUpload.Checked = setting.FTP;
                 this.chkEmail.Checked = setting.Email;
-                this.chkUserDocumentsDirectory.Checked = (bool)setting.UsersDocumentDirectory;
-                this.chkClipboard.Checked = (bool)setting.CopyToClipboard;
+                this.chkUserDocumentsDirectory.Checked = setting.UsersDocumentDirectory;
+                this.chkClipboard.Checked = setting.CopyToClipboard;
 
-                bool isAthena = GlobalFunctions.IsAthenaIntegration;
                 if (this.chkEmail.Checked) {
-                    this.txtEmailAddress.Text = (string)setting.EmailAddress;
+                    this.txtEmailAddress.Text = setting.EmailAddress;
                     this.txtEmailSubject.Enabled = true;
                     this.txtEmailAddress.Enabled = true;
                 } else {
-                    this.txtEmailAddress.Text = (string)setting.EmailAddress;
+                    this.txtEmailAddress.Text = setting.EmailAddress;
                     this.txtEmailSubject.Enabled = false;
                     this.txtEmailAddress.Enabled = false;
                 }
                 this.cmbPrinter.Enabled = this.chkAutoPrint.Checked;
                 if (setting.Printer != null && setting.Printer.Length > 0)
-                    this.cmbPrinter.Text = (string)setting.Printer;
+                    this.cmbPrinter.Text = setting.Printer;
                 // This overrides the single/both state that SelectPage set from PageLayout, so
                 // Duplex decides the final state.
                 if (setting.Duplex) {
